@@ -1,0 +1,6 @@
+namespace PEX2.Classes
+{
+namespace Units
+{
+}
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace PEX2.Classes.Units
+{
+    [Serializable]
+    public class UnitPEA : UnitDimmerAbstract
+    {
+        public UnitPEA()
+            : base(Resources.UnitTypeEnum.PEA208)
+        {
+        }
+    }
+}
