@@ -109,12 +109,12 @@ namespace PEX2.Classes.Units
                         List<IChannel> allCh = getAllChannels(Ports);
                         foreach (SceneChannel channel in scene.Channels)
                         {
-                            IChannel linkedCh = allCh.Find(x => x.Identificator == channel.linkedChannelID);
+                            IChannel linkedCh = allCh.Find(x => x.ChannelId == channel.channelId);
                             if (linkedCh != null)
-                                channel.link(linkedCh);
+                                channel.Channel = linkedCh;
                             else
                             {
-                                ExceptionHandler.handleThis(String.Format(Exceptions.cannotLinkChannel, channel.linkedChannelID));
+                                ExceptionHandler.handleThis(String.Format(Exceptions.cannotLinkChannel, channel.channelId));
                                 deleteMe.Add(channel);
                             }
                         }

@@ -49,6 +49,24 @@ namespace PEX2.Resources {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Scene channel {0} cannot be linked to any unit channel, it was removed..
+        /// </summary>
+        internal static string cannotLinkChannel {
+            get {
+                return ResourceManager.GetString("cannotLinkChannel", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to No channel of the scene could be linked..
+        /// </summary>
+        internal static string cannotLinkAnyChannel {
+            get {
+                return ResourceManager.GetString("cannotLinkAnyChannel", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to Address is out of range ({0}-{1}).
         ///Hlaška má dvě hodnoty - minimální a maximální hodnotu adresy, kterou je možné nastavit ve specifickém modulu. Vloženo programátorem.
         /// </summary>

@@ -3,6 +3,7 @@ using PEX2.Classes.Units;
 using System.Xml.Serialization;
 using PEX2.Classes;
 using System.Globalization;
+using PEX2.Resources;
 
 namespace PEX2.Classes
 {

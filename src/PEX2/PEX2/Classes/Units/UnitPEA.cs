@@ -6,7 +6,7 @@ namespace PEX2.Classes.Units
     public class UnitPEA : UnitDimmerAbstract
     {
         public UnitPEA()
-            : base(Resources.UnitTypeEnum.PEA208)
+            : base(UnitTypeEnum.PEA208)
         {
         }
     }

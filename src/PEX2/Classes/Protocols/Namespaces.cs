@@ -1,0 +1,2 @@
+namespace PEX2.Classes.Comm { }
+namespace PEX2.Classes.Protocols { }

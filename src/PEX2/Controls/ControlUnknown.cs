@@ -1,0 +1,6 @@
+namespace PEX2.Controls
+{
+    public class ControlUnknown : ControlUnitAbstract
+    {
+    }
+}
