@@ -41,6 +41,9 @@ namespace PEX2.Classes
 
         public abstract bool writeUnit(UnitAbstract unit);
 
+        /// <summary>Reads the unit again from the bus into the given object</summary>
+        public abstract bool readUnit(UnitAbstract unit);
+
         protected void onConnectionStateChanged(bool connected)
         {
             if (ConnectionStateChanged != null) ConnectionStateChanged(connected);

@@ -19,5 +19,6 @@ namespace PEX2.Classes
         public override void onlineDimmer(UnitDimmerAbstract unit, int channelNum, int value) { }
         public override void onlinePER610(UnitPER610 unit, int channelNum) { }
         public override bool writeUnit(UnitAbstract unit) { return false; }
+        public override bool readUnit(UnitAbstract unit) { return false; }
     }
 }
