@@ -68,6 +68,8 @@ namespace PEX2.Classes
         public string comPortPortName;
         public int comPortReadTimeout;
         public StopBits comPortStopBits;
+        public string pexIpAddress = "192.168.1.102";
+        public int pexIpPort = 5000;
 
         public PexBusLoadingStyle pexBusLoadingStyle = PexBusLoadingStyle.Old;
         public bool daliManualAddressAssign = true;
@@ -187,6 +189,8 @@ namespace PEX2.Classes
             s.comPortDataBits = 8;
             s.comPortStopBits = StopBits.One;
             s.comPortReadTimeout = 500; // after 100ms it happened we did not get a full answer back ... needs to be precise
+            s.pexIpAddress = "192.168.1.102";
+            s.pexIpPort = 5000;
             //load settings
             s.loadWholeArchive = true;
             s.loadArchiveOnStartup = true;
