@@ -438,7 +438,7 @@ namespace PEX2.Classes {
         /// </summary>
         /// <param name="line">The single line from the XML</param>
         /// <returns></returns>
-        private static UnitPER610 loadPER610Old(string line)
+        internal static UnitPER610 loadPER610Old(string line)
         {
             int offset = 0;
             UnitPER610 unit = new UnitPER610();
@@ -534,7 +534,7 @@ namespace PEX2.Classes {
             /// <param name="line">The line from the zar file</param>
             /// <param name="unitType">UnitType(PED108, PED202, PEF200, PET,...)</param>
             /// <returns>A Dimmer unit</returns>
-        private static UnitDimmerAbstract loadDimmerOld(string line, UnitTypeEnum unitType)
+        internal static UnitDimmerAbstract loadDimmerOld(string line, UnitTypeEnum unitType)
         {
             UnitDimmerAbstract unit;
             switch(unitType)
@@ -641,7 +641,7 @@ namespace PEX2.Classes {
         /// </summary>
         /// <param name="line"></param>
         /// <returns></returns>
-        private static UnitPEF150 loadPEF150Old(string line)
+        internal static UnitPEF150 loadPEF150Old(string line)
         {
             UnitPEF150 unit = new UnitPEF150();
             unit.Id = line.Substring(0, 5);

@@ -1,26 +1,40 @@
-using System;
-using PEX2.Classes.Units;
+using System.IO;
+using System.Net.Sockets;
 
 namespace PEX2.Classes
 {
+    /// <summary>
+    /// PEX bus over TCP, at IPaddress and Port (from Settings pexIpAddress and pexIpPort when made)
+    /// </summary>
     public class ProtocolPexOverIP : ProtocolAbstract
     {
-        protected StatusBarLine statusBar;
+        private TcpClient client;
 
         public ProtocolPexOverIP(StatusBarLine statusBar)
         {
             this.statusBar = statusBar;
+            IPaddress = Settings.GetSettings().pexIpAddress;
+            Port = Settings.GetSettings().pexIpPort;
         }
 
-        public override bool PortConnected { get { return false; } }
-        public override bool connectPort() { throw new NotImplementedException(); }
-        public override bool disconnectPort() { return true; }
-        public override void readAllUnits(ProgressInfoDlg progress) { throw new InvalidOperationException(); }
-        public override void onlineDimmer(UnitDimmerAbstract unit, int channelNum, int value) { }
-        public override void onlinePER610(UnitPER610 unit, int channelNum) { }
-        public override bool writeUnit(UnitAbstract unit) { return false; }
-        public override bool readUnit(UnitAbstract unit) { return false; }
         public int Port { get; set; }
         public string IPaddress { get; set; }
+
+        public override bool PortConnected { get { return client != null && client.Connected; } }
+
+        protected override string portName { get { return IPaddress + ":" + Port; } }
+
+        protected override Stream openStream()
+        {
+            client = new TcpClient();
+            client.Connect(IPaddress, Port);
+            return client.GetStream();
+        }
+
+        protected override void closeStream()
+        {
+            if (client != null) client.Close();
+            client = null;
+        }
     }
 }

@@ -1833,8 +1833,8 @@ namespace PEX2
                 protocol.disconnectPort();
                 createProtocol(protocolType.PexOverIP);
                 ProtocolPexOverIP protocolOverIp = (ProtocolPexOverIP)protocol;
-                protocolOverIp.Port = 5000;
-                protocolOverIp.IPaddress = "192.168.1.102";
+                protocolOverIp.Port = settings.pexIpPort;
+                protocolOverIp.IPaddress = settings.pexIpAddress;
             }
             else if (protocol.GetType() == typeof(ProtocolPexOverIP) && settings.protocol == protocolType.PEX)
             {

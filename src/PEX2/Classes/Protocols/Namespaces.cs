@@ -1,2 +1,0 @@
-namespace PEX2.Classes.Comm { }
-namespace PEX2.Classes.Protocols { }
