@@ -97,7 +97,7 @@ namespace PexBusStub
                 relays[q.Substring(4)] = !state;
                 sb.Append("N1RT" + q.Substring(4) + (state ? "0" : "1")).Append('\r');
             }
-            else return "ER01\r";
+            else return Array.Exists(new[] { "Q1OC", "Q1WR", "Q1DL", "Q1RT" }, q.StartsWith) ? "ER03\r" : "ER01\r";
             return sb.Append("OK\r").ToString();
         }
 
