@@ -466,14 +466,14 @@ namespace PEX2.Classes {
                 unit.ChannelsPer610[channels].Address = Int32.Parse(line.Substring(begin, 2));
                 unit.ChannelsPer610[channels].channelPair = Int32.Parse(line.Substring(begin + 7, 1));
                 if (offset == 0) unit.ChannelsPer610[channels].time = new TimeSpan(0, 0, 0,
-                    Int32.Parse(line.Substring(begin + 3, 3)), Int32.Parse(line.Substring(begin + 6, 1)));
+                    Int32.Parse(line.Substring(begin + 3, 3)), Int32.Parse(line.Substring(begin + 6, 1)) * 100);
                 else
                 {
                     switch (line.Substring(begin + 8, 1))
                     {
                         case "0":
                             unit.ChannelsPer610[channels].time = new TimeSpan(0, 0, 0,
-                                Int32.Parse(line.Substring(begin + 3, 3)), Int32.Parse(line.Substring(begin + 6, 1)));
+                                Int32.Parse(line.Substring(begin + 3, 3)), Int32.Parse(line.Substring(begin + 6, 1)) * 100);
                             break;
                         case "1":
                             unit.ChannelsPer610[channels].time = new TimeSpan(0, 0,
