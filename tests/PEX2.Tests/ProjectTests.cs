@@ -87,5 +87,43 @@ namespace PEX2.Tests
             else
                 Assert.Null(project.errorMessage);
         }
+            [Fact]
+        public void SaveProjectWritesPexThatLoadsBackWithBallastsAndHmiScene()
+        {
+            string dir = tempDir();
+            File.WriteAllText(Path.Combine(dir, "old.pex"), Pex);
+            Project project = Project.loadProject(true, Path.Combine(dir, "old.pex"), new StatusBarLine(), null);
+            UnitPEF150 pef = (UnitPEF150)project.projectUnits[2];
+            pef.ballasts.Add(new Ballast(7) { assignedToChannelNum = { 0, 3 } });
+            UnitPED ped = (UnitPED)project.projectUnits[1];
+            ped.ChannelsDimmer[0].ChannelId = 41;
+            ped.ChannelsDimmer[1].ChannelId = 42;
+            project.addUnitOfType(o => { }, UnitTypeEnum.HmiVipexI);
+            Hmi hmi = project.projectHmiUnits[0];
+            hmi.Ports[0].Units.Add(ped);
+            project.projectUnits.Remove(ped);
+            HmiScene scene = new HmiScene { SceneLabel = "Evening" };
+            scene.Channels.Add(new SceneChannel { Channel = ped.ChannelsDimmer[1], Value = 80 });
+            hmi.Screens.Add(new HmiScreen { Label = "Ground floor", Scenes = { scene } });
+
+            project.Path = Path.Combine(dir, "new.pex");
+            Assert.True(project.saveProject());
+            Project loaded = Project.loadProject(true, project.Path, new StatusBarLine(), null);
+
+            Assert.Equal(new[] { "12345", "34567" }, loaded.projectUnits.Select(u => u.Id).ToArray());
+            Assert.Equal(TimeSpan.FromSeconds(12.5), ((UnitPER610)loaded.projectUnits[0]).ChannelsPer610[0].time);
+            Ballast ballast = Assert.Single(((UnitPEF150)loaded.projectUnits[1]).ballasts);
+            Assert.Equal(7, ballast.shortAddress);
+            Assert.Equal(new[] { 0, 3 }, ballast.assignedToChannelNum);
+            Assert.False(((UnitPEF150)loaded.projectUnits[1]).unitPEF150Channel[2].enabled);
+            Hmi hmiLoaded = Assert.Single(loaded.projectHmiUnits);
+            Assert.Equal("COM1", hmiLoaded.Ports[0].Address);
+            UnitPED pedLoaded = Assert.IsType<UnitPED>(Assert.Single(hmiLoaded.Ports[0].Units));
+            Assert.Equal("Desk", pedLoaded.ChannelsDimmer[0].Name);
+            HmiScene sceneLoaded = Assert.Single(Assert.Single(hmiLoaded.Screens).Scenes);
+            SceneChannel channel = Assert.Single(sceneLoaded.Channels);
+            Assert.Same(pedLoaded.ChannelsDimmer[1], channel.Channel);
+            Assert.Equal(80, channel.Value);
+        }
     }
 }
