@@ -304,6 +304,7 @@ namespace PEX2.Classes {
                         reader.Close();
                         project.projectNew = false;
                         project.Path = path;
+                        project.projectHmiUnits.ForEach(h => h.afterDeserialization());
                     }
                 }
                 else
