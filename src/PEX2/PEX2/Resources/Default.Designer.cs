@@ -68,6 +68,18 @@ namespace PEX2.Resources {
             }
         }
         
+        internal static string btnCancel {
+            get {
+                return ResourceManager.GetString("btnCancel", resourceCulture);
+            }
+        }
+        
+        internal static string btnClose {
+            get {
+                return ResourceManager.GetString("btnClose", resourceCulture);
+            }
+        }
+        
         internal static string btnOK {
             get {
                 return ResourceManager.GetString("btnOK", resourceCulture);
@@ -107,6 +119,12 @@ namespace PEX2.Resources {
         internal static string channel {
             get {
                 return ResourceManager.GetString("channel", resourceCulture);
+            }
+        }
+        
+        internal static string CompareUnitsTitle {
+            get {
+                return ResourceManager.GetString("CompareUnitsTitle", resourceCulture);
             }
         }
         
@@ -638,6 +656,12 @@ namespace PEX2.Resources {
             }
         }
         
+        internal static string lblCaptionHmiVipexI {
+            get {
+                return ResourceManager.GetString("lblCaptionHmiVipexI", resourceCulture);
+            }
+        }
+        
         internal static string lblCaptionPEA208 {
             get {
                 return ResourceManager.GetString("lblCaptionPEA208", resourceCulture);
@@ -1082,6 +1106,12 @@ namespace PEX2.Resources {
             }
         }
         
+        internal static string SelectUnitTypeTitle {
+            get {
+                return ResourceManager.GetString("SelectUnitTypeTitle", resourceCulture);
+            }
+        }
+        
         internal static string SentToIp2 {
             get {
                 return ResourceManager.GetString("SentToIp2", resourceCulture);
@@ -1271,6 +1301,12 @@ namespace PEX2.Resources {
         internal static string UnitReadOk {
             get {
                 return ResourceManager.GetString("UnitReadOk", resourceCulture);
+            }
+        }
+        
+        internal static string unitType {
+            get {
+                return ResourceManager.GetString("unitType", resourceCulture);
             }
         }
         
