@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using PEX2.Classes;
 using PEX2.Classes.Units;
+using PEX2.Controls;
 using PEX2.Forms;
 using PEX2.Resources;
 using Xunit;
@@ -124,6 +125,54 @@ namespace PEX2.Tests
             SceneChannel channel = Assert.Single(sceneLoaded.Channels);
             Assert.Same(pedLoaded.ChannelsDimmer[1], channel.Channel);
             Assert.Equal(80, channel.Value);
+        }
+            [Theory]
+        [InlineData(UnitTypeEnum.PER610, true)]
+        [InlineData(UnitTypeEnum.HmiVipexI, true)]
+        [InlineData(UnitTypeEnum.PED202, false)]
+        public void AddNewUnitAddsTheTypePickedInFormSelectUnitType(UnitTypeEnum type, bool ok)
+        {
+            var project = new Project(true, new StatusBarLine());
+            object selected = null;
+            string shown = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                FormSelectUnitType form = Application.OpenForms.OfType<FormSelectUnitType>().FirstOrDefault();
+                if (form == null) return;
+                timer.Stop();
+                form.lbUnitTypes.SelectedItem = type;
+                shown = form.lbUnitTypes.GetItemText(form.lbUnitTypes.SelectedItem);
+                if (ok) form.btnOk.PerformClick(); else form.Close();
+            };
+            timer.Start();
+
+            project.addNewUnit(o => selected = o);
+            timer.Dispose();
+
+            Assert.Equal(Default.ResourceManager.GetString("lblCaption" + type), shown);
+            if (!ok)
+                Assert.True(selected == null && project.projectUnits.Count == 0);
+            else if (type == UnitTypeEnum.HmiVipexI)
+                Assert.Same(Assert.Single(project.projectHmiUnits), selected);
+            else
+                Assert.Equal(type, Assert.IsAssignableFrom<UnitAbstract>(Assert.Single(project.projectUnits)).UnitType);
+        }
+
+        [Fact]
+        public void FormCompareUnitsMarksTheRowsThatDiffer()
+        {
+            var bus = new UnitPED(UnitTypeEnum.PED202) { Id = "23456", Firmware = "2.0" };
+            var inProject = new UnitPED(UnitTypeEnum.PED202) { Id = "23456", Firmware = "2.0", Label = "Kitchen" };
+            bus.ChannelsDimmer[1].Name = "Door";
+            using (var form = new FormCompareUnits(bus, inProject))
+            {
+                var rows = form.gridCompare.Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(9, rows.Count);
+                Assert.Equal(new object[] { Default.Label, "23456", "Kitchen" }, rows[2].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+                Assert.Equal(new object[] { Default.Label, String.Format(Default.lblCaptionChannel1, 2) },
+                    rows.Where(r => r.DefaultCellStyle.BackColor == ControlUnitAbstract.COLOR_CHANGED).Select(r => r.Cells[0].Value).ToArray());
+            }
         }
     }
 }
