@@ -149,6 +149,8 @@ namespace PEX2.Tests
             Assert.NotSame(pef.ballasts[0], pefCopy.ballasts[0]);
             Assert.Equal(new[] { 2 }, pefCopy.ballasts[0].assignedToChannelNum);
             Assert.False(pefCopy.unitPEF150Channel[3].enabled);
+            pef.copyTo(pef);
+            Assert.Equal(5, Assert.Single(pef.ballasts).shortAddress);
         }
 
         [Theory]

@@ -110,7 +110,9 @@ namespace PEX2.Classes.Units
                 theSch.shortFade = tthSch.shortFade;
                 theSch.Name = tthSch.Name;
             }
-            foreach (Ballast b in theSource.ballasts)
+            List<Ballast> sourceBallasts = theSource.ballasts;
+            theDestination.ballasts = new List<Ballast>();
+            foreach (Ballast b in sourceBallasts)
             {
                 Ballast b2 = new Ballast(b.shortAddress);
                 foreach (int chNum in b.assignedToChannelNum)
