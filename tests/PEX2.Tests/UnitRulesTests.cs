@@ -117,6 +117,20 @@ namespace PEX2.Tests
             Assert.Equal(time, unit.stringToTimespan(formatted));
         }
 
+        [Theory]
+        [InlineData("0125", '0', 12.5)]
+        [InlineData("0530", '1', 330)]
+        [InlineData("0210", '2', 7800)]
+        public void Pex1LineOfAPer610WithFirmware111HasSecondsMinutesOrHours(string time, char format, double seconds)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pex2-" + Guid.NewGuid().ToString("N") + ".zar");
+            System.IO.File.WriteAllText(path, "55555PER610;000" + "176" + time + "0" + format + "Hall".PadRight(22));
+            var per = (UnitPER610)Project.loadProject(false, path, null, null).projectUnits[0];
+            System.IO.File.Delete(path);
+            Assert.Equal(new object[] { "1.11", 17, TimeSpan.FromSeconds(seconds), "Hall" },
+                new object[] { per.Firmware, per.ChannelsPer610[0].Address, per.ChannelsPer610[0].time, per.ChannelsPer610[0].Name });
+        }
+
         [Fact]
         public void CopyToTakesOverTheSourceUnitOfTheSameType()
         {
