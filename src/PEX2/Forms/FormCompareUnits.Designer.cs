@@ -31,6 +31,7 @@ namespace PEX2.Forms
             // 
             this.gridCompare.AllowUserToAddRows = false;
             this.gridCompare.AllowUserToDeleteRows = false;
+            this.gridCompare.BackgroundColor = System.Drawing.SystemColors.Window;
             this.gridCompare.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gridCompare.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.gridColProperty,

@@ -28,6 +28,7 @@ namespace PEX2.Forms
             for (int i = 0; i < Math.Max(busChannels.Length, projectChannels.Length); i++)
                 addRow(String.Format(Default.lblCaptionChannel1, i + 1),
                     i < busChannels.Length ? busChannels[i] : null, i < projectChannels.Length ? projectChannels[i] : null);
+            Shown += (sender, e) => gridCompare.ClearSelection(); // the marked rows stay visible
         }
 
         /// <summary>
