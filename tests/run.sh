@@ -3,6 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/PEX2.Tests/PEX2.Tests.csproj -nologo -v q
+dotnet build stubs/HmiPanelStub/HmiPanelStub.csproj -nologo -v q
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
 xvfb-run -a mono "$runner" tests/PEX2.Tests/bin/Debug/net48/PEX2.Tests.dll "$@" | tee /tmp/pex2-tests.log

@@ -222,7 +222,7 @@ namespace PEX2.Classes.Units
             catch
             {
                 ExceptionHandler.handleThis(
-                    String.Format(Exceptions.UnableToGetIp1, IpAddress),
+                    String.Format(Exceptions.UnableToGetIp1, IpAddress, ip),
                     statusMessageType.Error);
                 return;
             }

@@ -1,10 +1,13 @@
 #region
 
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using PEX2.Classes;
 using PEX2.Classes.Units;
+using PEX2.Resources;
 
 #endregion
 
@@ -48,6 +51,16 @@ namespace PEX2.Controls
       set { ei = value; }
     }
 
+    /// <summary>
+    /// Units of the HMI whose channels the scene may switch
+    /// </summary>
+    public List<UnitAbstract> units = new List<UnitAbstract>();
+
+    // edited copies of the scene's times and channels, stored by saveUnit
+    private List<DateTime> times;
+    private List<SceneChannel> channels;
+    private List<IChannel> unitChannels = new List<IChannel>();
+
     #endregion
 
     #region Designer
@@ -85,6 +98,8 @@ namespace PEX2.Controls
     private ListBox       listBox1;
     private NumericUpDown nudButtonSpan;
     private Label         label1;
+    private ComboBox      cbChannel;
+    private NumericUpDown nudChannelValue;
 
     #endregion
 
@@ -141,6 +156,8 @@ namespace PEX2.Controls
           break;
       }
       disableTimerParameters();
+      times = new List<DateTime>(Scene.OnTime);
+      channels = Scene.Channels.ConvertAll(c => new SceneChannel { Channel = c.Channel, channelId = c.channelId, Value = c.Value });
       loadLbChannels();
       loadLbTimes();
     }
@@ -182,10 +199,34 @@ namespace PEX2.Controls
     }
 
     private void loadLbTimes()
-    { }
+    {
+      lbTimeset.Items.Clear();
+      foreach (DateTime t in times) lbTimeset.Items.Add(t.ToString(dateTimePicker1.CustomFormat));
+    }
 
     private void loadLbChannels()
-    { }
+    {
+      listBox1.Items.Clear();
+      foreach (SceneChannel c in channels) listBox1.Items.Add(channelText(c.Channel, c.channelId) + ": " + c.Value);
+      cbChannel.Items.Clear();
+      unitChannels.Clear();
+      foreach (UnitAbstract u in units)
+        foreach (IChannel ch in u.Channels)
+        {
+          unitChannels.Add(ch);
+          cbChannel.Items.Add(channelText(ch, ch.ChannelId));
+        }
+    }
+
+    /// <summary>
+    /// Unit label, channel number and name of a channel, or its id when it is not linked to a unit
+    /// </summary>
+    private string channelText(IChannel ch, int channelId)
+    {
+      if (ch == null) return Default.channel + " #" + channelId;
+      UnitAbstract u = units.Find(x => Array.IndexOf(x.Channels, ch) >= 0);
+      return (u == null ? "" : u.Label + " ") + Default.channel + " " + ch.ChannelNum + " " + ch.Name;
+    }
 
     public void saveUnit()
     {
@@ -244,26 +285,47 @@ namespace PEX2.Controls
       {
         Scene.SceneTimer = HmiScene.SceneTimes.NoTimer;
       }
+      Scene.OnTime = new List<DateTime>(times);
+      Scene.Channels = channels.ConvertAll(c => new SceneChannel { Channel = c.Channel, channelId = c.channelId, Value = c.Value });
       OnSceneUpdated();
     }
 
     private void btnAddTime_Click(object sender, EventArgs e)
-    {}
+    {
+      times.Add(dateTimePicker1.Value);
+      loadLbTimes();
+    }
 
     private void btnRemoveTime_Click(object sender, EventArgs e)
-    {}
+    {
+      if (lbTimeset.SelectedIndex >= 0) times.RemoveAt(lbTimeset.SelectedIndex);
+      loadLbTimes();
+    }
 
     private void btnLoadExtern_Click(object sender, EventArgs e)
-    {}
+    {
+      using (OpenFileDialog dlg = new OpenFileDialog())
+        if (dlg.ShowDialog() == DialogResult.OK) tbExternTimeTable.Text = dlg.FileName;
+    }
 
     private void btnChannelsAdd_Click(object sender, EventArgs e)
-    {}
+    {
+      if (cbChannel.SelectedIndex < 0) return;
+      channels.Add(new SceneChannel { Channel = unitChannels[cbChannel.SelectedIndex], Value = (int) nudChannelValue.Value });
+      loadLbChannels();
+    }
 
     private void btnChannelsEdit_Click(object sender, EventArgs e)
-    {}
+    {
+      if (listBox1.SelectedIndex >= 0) channels[listBox1.SelectedIndex].Value = (int) nudChannelValue.Value;
+      loadLbChannels();
+    }
 
     private void btnChannelsRemove_Click(object sender, EventArgs e)
-    {}
+    {
+      if (listBox1.SelectedIndex >= 0) channels.RemoveAt(listBox1.SelectedIndex);
+      loadLbChannels();
+    }
 
     private void btnReload_Click(object sender, EventArgs e)
     {
@@ -345,6 +407,8 @@ namespace PEX2.Controls
       this.label4 = new Label();
       this.label1 = new Label();
       this.nudButtonSpan = new NumericUpDown();
+      this.cbChannel = new ComboBox();
+      this.nudChannelValue = new NumericUpDown();
       ((ISupportInitialize) (this.nudSceneGroup)).BeginInit();
       this.groupBox2.SuspendLayout();
       this.groupBox1.SuspendLayout();
@@ -456,6 +520,8 @@ namespace PEX2.Controls
       this.groupBox2.Controls.Add(this.btnChannelsEdit);
       this.groupBox2.Controls.Add(this.btnChannelsAdd);
       this.groupBox2.Controls.Add(this.listBox1);
+      this.groupBox2.Controls.Add(this.cbChannel);
+      this.groupBox2.Controls.Add(this.nudChannelValue);
       this.groupBox2.Location = new Point(3, 256);
       this.groupBox2.Name = "groupBox2";
       this.groupBox2.Size = new Size(394, 114);
@@ -496,10 +562,25 @@ namespace PEX2.Controls
       // listBox1
       // 
       this.listBox1.FormattingEnabled = true;
-      this.listBox1.Location = new Point(6, 20);
+      this.listBox1.Location = new Point(6, 47);
       this.listBox1.Name = "listBox1";
-      this.listBox1.Size = new Size(303, 82);
+      this.listBox1.Size = new Size(303, 56);
       this.listBox1.TabIndex = 0;
+      // 
+      // cbChannel
+      // 
+      this.cbChannel.DropDownStyle = ComboBoxStyle.DropDownList;
+      this.cbChannel.Location = new Point(6, 20);
+      this.cbChannel.Name = "cbChannel";
+      this.cbChannel.Size = new Size(245, 21);
+      this.cbChannel.TabIndex = 4;
+      // 
+      // nudChannelValue
+      // 
+      this.nudChannelValue.Location = new Point(257, 20);
+      this.nudChannelValue.Name = "nudChannelValue";
+      this.nudChannelValue.Size = new Size(52, 20);
+      this.nudChannelValue.TabIndex = 5;
       // 
       // btnRemoveTime
       // 
