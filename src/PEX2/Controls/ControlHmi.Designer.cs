@@ -33,6 +33,7 @@ namespace PEX2.Controls
             this.btnRemove = new System.Windows.Forms.Button();
             this.btnReload = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
+            this.panelRight = new System.Windows.Forms.Panel();
             this.gbScreen = new System.Windows.Forms.GroupBox();
             this.lblScreenLabel = new System.Windows.Forms.Label();
             this.tbScreenLabel = new System.Windows.Forms.TextBox();
@@ -43,6 +44,7 @@ namespace PEX2.Controls
             this.lblText = new System.Windows.Forms.Label();
             this.cpText = new PEX2.Controls.ControlColorPicker();
             this.sceneEditor = new PEX2.Controls.ControlScene();
+            this.panelRight.SuspendLayout();
             this.gbScreen.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -151,6 +153,15 @@ namespace PEX2.Controls
             this.btnSave.Text = "Save";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
+            // panelRight: the selected screen or scene
+            // 
+            this.panelRight.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelRight.Controls.Add(this.sceneEditor);
+            this.panelRight.Controls.Add(this.gbScreen);
+            this.panelRight.Location = new System.Drawing.Point(370, 3);
+            this.panelRight.Name = "panelRight";
+            this.panelRight.Size = new System.Drawing.Size(407, 436);
+            // 
             // gbScreen: the selected screen's label and colours, stored by Save
             // 
             this.gbScreen.Controls.Add(this.lblScreenLabel);
@@ -161,7 +172,7 @@ namespace PEX2.Controls
             this.gbScreen.Controls.Add(this.cpBackground);
             this.gbScreen.Controls.Add(this.lblText);
             this.gbScreen.Controls.Add(this.cpText);
-            this.gbScreen.Location = new System.Drawing.Point(370, 3);
+            this.gbScreen.Location = new System.Drawing.Point(0, 0);
             this.gbScreen.Name = "gbScreen";
             this.gbScreen.Size = new System.Drawing.Size(250, 140);
             this.gbScreen.Text = "Screen";
@@ -194,10 +205,8 @@ namespace PEX2.Controls
             // 
             // sceneEditor: the selected scene
             // 
-            this.sceneEditor.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.sceneEditor.Location = new System.Drawing.Point(370, 3);
+            this.sceneEditor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sceneEditor.Name = "sceneEditor";
-            this.sceneEditor.Size = new System.Drawing.Size(407, 436);
             this.sceneEditor.Visible = false;
             this.sceneEditor.SceneUpdated += new System.EventHandler(this.sceneEditor_SceneUpdated);
             // 
@@ -221,12 +230,12 @@ namespace PEX2.Controls
             this.Controls.Add(this.btnRemove);
             this.Controls.Add(this.btnReload);
             this.Controls.Add(this.btnSave);
-            this.Controls.Add(this.gbScreen);
-            this.Controls.Add(this.sceneEditor);
+            this.Controls.Add(this.panelRight);
             this.Name = "ControlHmi";
             this.Size = new System.Drawing.Size(780, 442);
             this.gbScreen.ResumeLayout(false);
             this.gbScreen.PerformLayout();
+            this.panelRight.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -249,6 +258,7 @@ namespace PEX2.Controls
         internal System.Windows.Forms.Button btnRemove;
         internal System.Windows.Forms.Button btnReload;
         internal System.Windows.Forms.Button btnSave;
+        internal System.Windows.Forms.Panel panelRight;
         internal System.Windows.Forms.GroupBox gbScreen;
         internal System.Windows.Forms.Label lblScreenLabel;
         internal System.Windows.Forms.TextBox tbScreenLabel;
