@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using PEX2.Classes;
@@ -176,6 +175,22 @@ namespace PEX2.Tests
         }
 
         [Fact]
+        public void RemovedPortGivesItsUnitsBackToTheProject()
+        {
+            Project project = projectWithTwoUnits();
+            Hmi hmi = Hmi.CreateNew(project);
+            ControlHmi c = shown(new ControlHmi());
+            c.project = project;
+            c.loadUnit(hmi);
+            c.tvHmi.SelectedNode = c.tvHmi.Nodes[0];
+            c.btnRemove.PerformClick();
+
+            Assert.Empty(hmi.Ports);
+            Assert.Equal(2, project.projectUnits.Count);
+            Assert.Empty(c.tvHmi.Nodes);
+        }
+
+        [Fact]
         public void HmiWithASceneIsExportedToThePanel()
         {
             string file = Path.Combine(dir, "received.xml");
@@ -201,8 +216,7 @@ namespace PEX2.Tests
                 c.btnSave.PerformClick();
                 frm.btnExportIp.PerformClick();
 
-                Task<string> line = Task.Run(() => stub.StandardOutput.ReadLine());
-                Assert.True(line.Wait(20000), "the stand-in received nothing");
+                for (int i = 0; i < 200 && !File.Exists(file); i++) System.Threading.Thread.Sleep(100);
                 XElement scene = XDocument.Load(file).Descendants("HmiScene").Single();
                 Assert.Equal("Evening", (string)scene.Attribute("SceneLabel"));
                 Assert.Equal("80", (string)scene.Descendants("Channel").Single().Attribute("Value"));
