@@ -157,7 +157,15 @@ namespace PEX2.Controls
       }
       disableTimerParameters();
       times = new List<DateTime>(Scene.OnTime);
-      channels = Scene.Channels.ConvertAll(c => new SceneChannel { Channel = c.Channel, channelId = c.channelId, Value = c.Value });
+      channels = copy(Scene.Channels);
+      cbChannel.Items.Clear();
+      unitChannels.Clear();
+      foreach (UnitAbstract u in units)
+        foreach (IChannel ch in u.Channels)
+        {
+          unitChannels.Add(ch);
+          cbChannel.Items.Add(channelText(ch, ch.ChannelId));
+        }
       loadLbChannels();
       loadLbTimes();
     }
@@ -208,14 +216,11 @@ namespace PEX2.Controls
     {
       listBox1.Items.Clear();
       foreach (SceneChannel c in channels) listBox1.Items.Add(channelText(c.Channel, c.channelId) + ": " + c.Value);
-      cbChannel.Items.Clear();
-      unitChannels.Clear();
-      foreach (UnitAbstract u in units)
-        foreach (IChannel ch in u.Channels)
-        {
-          unitChannels.Add(ch);
-          cbChannel.Items.Add(channelText(ch, ch.ChannelId));
-        }
+    }
+
+    private static List<SceneChannel> copy(List<SceneChannel> list)
+    {
+      return list.ConvertAll(c => new SceneChannel { Channel = c.Channel, channelId = c.channelId, Value = c.Value });
     }
 
     /// <summary>
@@ -286,7 +291,7 @@ namespace PEX2.Controls
         Scene.SceneTimer = HmiScene.SceneTimes.NoTimer;
       }
       Scene.OnTime = new List<DateTime>(times);
-      Scene.Channels = channels.ConvertAll(c => new SceneChannel { Channel = c.Channel, channelId = c.channelId, Value = c.Value });
+      Scene.Channels = copy(channels);
       OnSceneUpdated();
     }
 
