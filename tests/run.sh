@@ -4,6 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/PEX2.Tests/PEX2.Tests.csproj -nologo -v q
 mkdir -p stubs/ptyioctl/bin && gcc -shared -fPIC -o stubs/ptyioctl/bin/ptyioctl.so stubs/ptyioctl/ptyioctl.c -ldl
+dotnet build stubs/HmiPanelStub/HmiPanelStub.csproj -nologo -v q
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 log=$(mktemp)
 set +e
