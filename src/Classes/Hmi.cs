@@ -146,6 +146,12 @@ namespace PEX2.Classes.Units
 
         public void beforeSerialization()
         {
+            // scene channels are saved by ChannelId: every channel needs its own
+            List<IChannel> allCh = getAllChannels(Ports);
+            int lastId = 0;
+            foreach (IChannel ch in allCh) lastId = Math.Max(lastId, ch.ChannelId);
+            foreach (IChannel ch in allCh)
+                if (ch.ChannelId == 0) ch.ChannelId = ++lastId;
         }
 
         /// <summary>
@@ -191,6 +197,7 @@ namespace PEX2.Classes.Units
 
         public void ExportToIp(Project project)
         {
+            foreach (Hmi hmi in project.projectHmiUnits) hmi.beforeSerialization();
             HmiConfigMessage configMessage = new HmiConfigMessage();
 
             configMessage.ConfigFile = new HmiConfigMessageFile();

@@ -88,7 +88,7 @@ namespace PEX2.Tests
             else
                 Assert.Null(project.errorMessage);
         }
-            [Fact]
+        [Fact]
         public void SaveProjectWritesPexThatLoadsBackWithBallastsAndHmiScene()
         {
             string dir = tempDir();
@@ -97,8 +97,6 @@ namespace PEX2.Tests
             UnitPEF150 pef = (UnitPEF150)project.projectUnits[2];
             pef.ballasts.Add(new Ballast(7) { assignedToChannelNum = { 0, 3 } });
             UnitPED ped = (UnitPED)project.projectUnits[1];
-            ped.ChannelsDimmer[0].ChannelId = 41;
-            ped.ChannelsDimmer[1].ChannelId = 42;
             project.addUnitOfType(o => { }, UnitTypeEnum.HmiVipexI);
             Hmi hmi = project.projectHmiUnits[0];
             hmi.Ports[0].Units.Add(ped);
@@ -126,7 +124,7 @@ namespace PEX2.Tests
             Assert.Same(pedLoaded.ChannelsDimmer[1], channel.Channel);
             Assert.Equal(80, channel.Value);
         }
-            [Theory]
+        [Theory]
         [InlineData(UnitTypeEnum.PER610, true)]
         [InlineData(UnitTypeEnum.HmiVipexI, true)]
         [InlineData(UnitTypeEnum.PED202, false)]

@@ -801,6 +801,7 @@ namespace PEX2.Classes {
                     Cursor.Current = Cursors.WaitCursor;
                     this.version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
                     projectModified = System.DateTime.Now;
+                    foreach (Hmi hmi in projectHmiUnits) hmi.beforeSerialization();
                     using (StreamWriter writer = File.CreateText(Path))
                     {
                         XmlSerializer xmlSerializer = new XmlSerializer(this.GetType(), Project.serializableUnits());
