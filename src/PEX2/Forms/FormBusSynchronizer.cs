@@ -116,7 +116,6 @@ namespace PEX2.Forms
             {
                 Close();
                 DialogResult = DialogResult.Ignore;
-                Dispose();
             }
         }
         #endregion

@@ -1297,5 +1297,35 @@ namespace PEX2.Resources {
                 return ResourceManager.GetString("Version", resourceCulture);
             }
         }
+        
+        internal static string Cancel {
+            get {
+                return ResourceManager.GetString("Cancel", resourceCulture);
+            }
+        }
+        
+        internal static string projectName {
+            get {
+                return ResourceManager.GetString("projectName", resourceCulture);
+            }
+        }
+        
+        internal static string projectComments {
+            get {
+                return ResourceManager.GetString("projectComments", resourceCulture);
+            }
+        }
+        
+        internal static string projectNumberOfUnits {
+            get {
+                return ResourceManager.GetString("projectNumberOfUnits", resourceCulture);
+            }
+        }
+        
+        internal static string welcomeText {
+            get {
+                return ResourceManager.GetString("welcomeText", resourceCulture);
+            }
+        }
     }
 }
