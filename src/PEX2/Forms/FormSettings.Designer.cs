@@ -180,10 +180,7 @@ namespace PEX2.Forms
             this.tpPex.Controls.Add(this.groupBox7);
             this.tpPex.Controls.Add(this.groupBox6);
             this.tpPex.Controls.Add(this.groupBox2);
-            this.errorProvider1.SetError(this.tpPex, resources.GetString("tpPex.Error"));
             this.tpPex.Font = null;
-            this.errorProvider1.SetIconAlignment(this.tpPex, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tpPex.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.tpPex, ((int)(resources.GetObject("tpPex.IconPadding"))));
             this.tpPex.Name = "tpPex";
             this.ttVerbose.SetToolTip(this.tpPex, resources.GetString("tpPex.ToolTip"));
             this.tpPex.UseVisualStyleBackColor = true;
@@ -300,6 +297,7 @@ namespace PEX2.Forms
             this.errorProvider1.SetIconAlignment(this.cbSelectedPort, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("cbSelectedPort.IconAlignment"))));
             this.errorProvider1.SetIconPadding(this.cbSelectedPort, ((int)(resources.GetObject("cbSelectedPort.IconPadding"))));
             this.cbSelectedPort.Name = "cbSelectedPort";
+            this.cbSelectedPort.SelectedIndexChanged += new System.EventHandler(this.cbSelectedPort_SelectedIndexChanged);
             this.ttVerbose.SetToolTip(this.cbSelectedPort, resources.GetString("cbSelectedPort.ToolTip"));
             // 
             // formSettingsCommunicationLabelStopBits
@@ -411,6 +409,7 @@ namespace PEX2.Forms
             this.cbParityCheck.Name = "cbParityCheck";
             this.ttVerbose.SetToolTip(this.cbParityCheck, resources.GetString("cbParityCheck.ToolTip"));
             this.cbParityCheck.UseVisualStyleBackColor = true;
+            this.cbParityCheck.CheckedChanged += new System.EventHandler(this.cbParityCheck_CheckedChanged);
             // 
             // groupBox7
             // 
@@ -706,10 +705,7 @@ namespace PEX2.Forms
             this.formSettingsTabPageGeneral.Controls.Add(this.gbOther);
             this.formSettingsTabPageGeneral.Controls.Add(this.gbStartup);
             this.formSettingsTabPageGeneral.Controls.Add(this.groupBox1);
-            this.errorProvider1.SetError(this.formSettingsTabPageGeneral, resources.GetString("formSettingsTabPageGeneral.Error"));
             this.formSettingsTabPageGeneral.Font = null;
-            this.errorProvider1.SetIconAlignment(this.formSettingsTabPageGeneral, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("formSettingsTabPageGeneral.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.formSettingsTabPageGeneral, ((int)(resources.GetObject("formSettingsTabPageGeneral.IconPadding"))));
             this.formSettingsTabPageGeneral.Name = "formSettingsTabPageGeneral";
             this.ttVerbose.SetToolTip(this.formSettingsTabPageGeneral, resources.GetString("formSettingsTabPageGeneral.ToolTip"));
             this.formSettingsTabPageGeneral.UseVisualStyleBackColor = true;
