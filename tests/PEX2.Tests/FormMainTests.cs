@@ -1,0 +1,294 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using PEX2.Classes;
+using PEX2.Classes.Units;
+using PEX2.Controls;
+using PEX2.Forms;
+using Xunit;
+
+namespace PEX2.Tests
+{
+    /// <summary>
+    /// Keeps settings.xml next to PEX2.exe and the Settings singleton as they were before a test.
+    /// </summary>
+    internal sealed class SettingsScope : IDisposable
+    {
+        private readonly byte[] original;
+        private readonly byte[] snapshot;
+        private readonly string path = Settings.getSettingsPath();
+
+        public SettingsScope()
+        {
+            original = File.Exists(path) ? File.ReadAllBytes(path) : null;
+            Settings.saveSettings();
+            snapshot = File.ReadAllBytes(path);
+            Settings s = Settings.GetSettings();
+            s.readBusOnStartup = false;
+            s.useSynchronization = false;
+            s.enableArchive = false;
+            s.remememberLastWindowPosition = false;
+        }
+
+        public Settings settings { get { return Settings.GetSettings(); } }
+
+        public void Dispose()
+        {
+            File.WriteAllBytes(path, snapshot);
+            Settings.loadSettings();
+            if (original == null) File.Delete(path);
+            else File.WriteAllBytes(path, original);
+        }
+    }
+
+    /// <summary>
+    /// Small reflection helpers for the private members of the forms.
+    /// </summary>
+    internal static class Priv
+    {
+        const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, Flags).GetValue(o);
+        }
+
+        public static void set(object o, string field, object value)
+        {
+            o.GetType().GetField(field, Flags).SetValue(o, value);
+        }
+
+        public static object call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, Flags).Invoke(o, args);
+        }
+
+        public static void click(object o, string handler)
+        {
+            call(o, handler, o, EventArgs.Empty);
+        }
+    }
+
+    public class FormMainTests : IDisposable
+    {
+        private readonly SettingsScope scope = new SettingsScope();
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "pex2-main-" + Guid.NewGuid().ToString("N"));
+        private FormMain main;
+
+        public FormMainTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            if (main != null)
+            {
+                ExceptionHandler.StatusEvent -= (ExceptionHandler.ExceptionStatusEvent)Delegate.CreateDelegate(
+                    typeof(ExceptionHandler.ExceptionStatusEvent), main, "ExceptionHandler_StatusEvent");
+                main.Dispose();
+            }
+            scope.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// Writes a .pex project with dimmers of the given ids.
+        /// </summary>
+        private string writeProject(string name, params string[] ids)
+        {
+            Project p = new Project(true, new StatusBarLine());
+            foreach (string id in ids)
+            {
+                p.addUnitOfType(o => { }, UnitTypeEnum.PED202);
+                p.projectUnits[p.projectUnits.Count - 1].Id = id;
+            }
+            string path = Path.Combine(dir, name + ".pex");
+            using (StreamWriter w = File.CreateText(path)) Project.getXmlSerializer().Serialize(w, p);
+            return path;
+        }
+
+        private TreeView tree { get { return Priv.get<TreeView>(main, "treeViewMain"); } }
+        private Project project { get { return Priv.get<Project>(main, "project"); } }
+        private string statusText { get { return Priv.get<ToolStripDropDownButton>(main, "statusDropDownToolStrip").Text; } }
+
+        private TreeNode unitNode(UnitAbstract unit)
+        {
+            return FormMain.findNodeByTag(tree.Nodes, unit);
+        }
+
+        [Fact]
+        public void StartWithProjectPathOpensItAndShowsTheWelcomeTab()
+        {
+            main = new FormMain(writeProject("house", "10001", "10002"));
+
+            Assert.Equal("house", tree.Nodes[0].Text);
+            Assert.Equal("PED202 (2)", tree.Nodes[0].Nodes[0].Text);
+            Assert.Equal(2, project.projectUnits.Count);
+            Assert.IsType<ControlWelcome>(Priv.get<Panel>(main, "panelUnit").Controls[0]);
+        }
+
+        [Fact]
+        public void StartWithoutBusReportsItOnTheStatusBarAndGoesOn()
+        {
+            scope.settings.readBusOnStartup = true;
+            scope.settings.comPortPortName = Path.Combine(dir, "noport");
+            main = new FormMain();
+
+            Assert.StartsWith(PEX2.Resources.Exceptions.BusLoadingFailed.Split('\n')[0].TrimEnd('\r'), statusText);
+            Assert.Empty(project.projectUnits);
+        }
+
+        [Theory]
+        [InlineData("A", false)]
+        [InlineData("AB", true)]
+        [InlineData("Twenty characters 20", true)]
+        [InlineData("Twenty-one characters", false)]
+        public void RenameUnitKeepsTheLabelBetween2And20Characters(string label, bool accepted)
+        {
+            main = new FormMain(writeProject("p", "10001"));
+            UnitAbstract unit = project.projectUnits[0];
+
+            Assert.Equal(accepted, (bool)Priv.call(main, "changeUnitLabel", unit, label));
+            Assert.Equal(accepted ? label : "10001", unit.Label);
+        }
+
+        /// <summary>
+        /// Answers the serial number dialog with the value once it is shown.
+        /// </summary>
+        private static void answerInputBox(string value)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    FormInputBox box = f as FormInputBox;
+                    if (box == null) continue;
+                    timer.Stop();
+                    box.valueStr = value;
+                    box.DialogResult = DialogResult.OK;
+                    break;
+                }
+            };
+            timer.Start();
+        }
+
+        [Theory]
+        [InlineData("1234", false)]
+        [InlineData("12a45", false)]
+        [InlineData("10002", false)]
+        [InlineData("54321", true)]
+        public void ChangeSerialNumberTakesFiveDigitsNotInUse(string id, bool accepted)
+        {
+            main = new FormMain(writeProject("p", "10001", "10002"));
+            UnitAbstract unit = project.projectUnits.Find(u => u.Id == "10001");
+
+            answerInputBox(id);
+            Assert.Equal(accepted, (bool)Priv.call(main, "changeSerialNumber", unit));
+            Assert.Equal(accepted ? id : "10001", unit.Id);
+            Assert.Equal(accepted, project.projectChanged);
+        }
+
+        [Fact]
+        public void CopiedUnitPastesOverAUnitOfItsTypeOrAsNew()
+        {
+            writeProject("archived", "20001");
+            scope.settings.enableArchive = true;
+            scope.settings.archiveDirectory = dir;
+            main = new FormMain(writeProject("p", "10001", "10002"));
+            UnitDimmerAbstract source = (UnitDimmerAbstract)project.projectUnits.Find(u => u.Id == "10001");
+            UnitDimmerAbstract target = (UnitDimmerAbstract)project.projectUnits.Find(u => u.Id == "10002");
+            source.ChannelsDimmer[0].maxVal = 77;
+
+            Priv.set(main, "nodeRightClicked", unitNode(source));
+            Priv.click(main, "copyUnitToolStripMenuItem_Click");
+            Priv.set(main, "nodeRightClicked", unitNode(target));
+            Priv.click(main, "pasteUnitToolStripMenuItem_Click");
+            Assert.Equal(77, target.ChannelsDimmer[0].maxVal);
+            Assert.Equal("10002", target.Id);
+
+            // a unit of an archive project pastes into the current project as a new unit
+            UnitAbstract archived = main.archive.projects.Find(p => p.projectName == "archived").projectUnits[0];
+            Priv.set(main, "nodeRightClicked", unitNode(archived));
+            Priv.click(main, "copyUnitToolStripMenuItem_Click");
+            Priv.click(main, "pasteAsNewToolStripMenuItem_Click");
+            UnitAbstract pasted = project.projectUnits.Find(u => u.Id == "20001");
+            Assert.NotNull(pasted);
+            Assert.NotSame(archived, pasted);
+            Assert.True(pasted.NewUnit);
+            Assert.Same(pasted, tree.SelectedNode.Tag);
+        }
+
+        [Fact]
+        public void ArchiveProjectIsListedAndOpensFromItsContextMenu()
+        {
+            writeProject("archived", "20001", "20002");
+            scope.settings.enableArchive = true;
+            scope.settings.archiveDirectory = dir;
+            main = new FormMain();
+
+            TreeNode archiveNode = tree.Nodes[1];
+            Assert.Same(main.archive, archiveNode.Tag);
+            TreeNode archivedProject = archiveNode.Nodes[0];
+            Assert.Equal("archived", archivedProject.Text);
+
+            Priv.set(main, "nodeRightClicked", archivedProject);
+            Priv.click(main, "openProjectFromTree");
+            Assert.Equal("archived", tree.Nodes[0].Text);
+            Assert.True(project.projectActive);
+            Assert.Equal(2, project.projectUnits.Count);
+            Assert.IsType<ControlProject>(Priv.get<Panel>(main, "panelUnit").Controls[0]);
+        }
+
+        [Fact]
+        public void SettingsAreSavedFromTheFormAndShownAgain()
+        {
+            main = new FormMain();
+            Settings s = scope.settings;
+            Settings.loadDefaultSettings(s);
+            s.language = language.German;
+            s.comPortBaudRate = baudRate.Bd4800;
+            s.comPortStopBits = System.IO.Ports.StopBits.Two;
+            s.comPortDataBits = 7;
+            s.parity = portParity.Odd;
+            s.addressType = addressType.Cue;
+            s.protocol = protocolType.PexOverIP;
+            s.pexBusLoadingStyle = PexBusLoadingStyle.New;
+            s.saveUnitOnLeave = yesNoAsk.no;
+            s.synchronizationDirectionDefault = synchronizationDirection.keepProjectData;
+            s.protocolTimerRepeat = 2500;
+            s.comPortReadTimeout = 700;
+            s.archiveDirectory = dir;
+            s.connectPortOnStartup = s.enableSounds = s.daliManualAddressAssign = false;
+            s.useSynchronization = s.readDaliBusOnStartup = s.enableVerboseTooltips = true;
+            string expected = serialized(s);
+
+            using (FormSettings form = new FormSettings(main))
+            {
+                Settings.loadDefaultSettings(s); // only what the form shows is saved again
+                Priv.click(form, "formSettingsSaveSettings_Click");
+            }
+            Settings.loadSettings();
+            Assert.Equal(expected, serialized(Settings.GetSettings()));
+
+            using (FormSettings form = new FormSettings(main))
+            {
+                Priv.click(form, "button2_Click");
+                Priv.click(form, "formSettingsSaveSettings_Click");
+            }
+            Settings.loadSettings();
+            Assert.Equal(PexBusLoadingStyle.Both, Settings.GetSettings().pexBusLoadingStyle);
+            Assert.Equal(baudRate.Bd19200, Settings.GetSettings().comPortBaudRate);
+        }
+
+        private static string serialized(Settings s)
+        {
+            StringWriter w = new StringWriter();
+            new System.Xml.Serialization.XmlSerializer(typeof(Settings)).Serialize(w, s);
+            return w.ToString();
+        }
+    }
+}
