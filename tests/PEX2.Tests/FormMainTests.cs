@@ -69,6 +69,25 @@ namespace PEX2.Tests
         {
             call(o, handler, o, EventArgs.Empty);
         }
+
+        /// <summary>
+        /// Writes the project as a .pex file.
+        /// </summary>
+        public static string save(Project p, string path)
+        {
+            using (StreamWriter w = File.CreateText(path)) Project.getXmlSerializer().Serialize(w, p);
+            return path;
+        }
+
+        /// <summary>
+        /// Disposes the main form and unhooks it from the static ExceptionHandler event.
+        /// </summary>
+        public static void close(FormMain main)
+        {
+            ExceptionHandler.StatusEvent -= (ExceptionHandler.ExceptionStatusEvent)Delegate.CreateDelegate(
+                typeof(ExceptionHandler.ExceptionStatusEvent), main, "ExceptionHandler_StatusEvent");
+            main.Dispose();
+        }
     }
 
     public class FormMainTests : IDisposable
@@ -84,12 +103,7 @@ namespace PEX2.Tests
 
         public void Dispose()
         {
-            if (main != null)
-            {
-                ExceptionHandler.StatusEvent -= (ExceptionHandler.ExceptionStatusEvent)Delegate.CreateDelegate(
-                    typeof(ExceptionHandler.ExceptionStatusEvent), main, "ExceptionHandler_StatusEvent");
-                main.Dispose();
-            }
+            if (main != null) Priv.close(main);
             scope.Dispose();
             Directory.Delete(dir, true);
         }
@@ -105,9 +119,7 @@ namespace PEX2.Tests
                 p.addUnitOfType(o => { }, UnitTypeEnum.PED202);
                 p.projectUnits[p.projectUnits.Count - 1].Id = id;
             }
-            string path = Path.Combine(dir, name + ".pex");
-            using (StreamWriter w = File.CreateText(path)) Project.getXmlSerializer().Serialize(w, p);
-            return path;
+            return Priv.save(p, Path.Combine(dir, name + ".pex"));
         }
 
         private TreeView tree { get { return Priv.get<TreeView>(main, "treeViewMain"); } }

@@ -342,9 +342,8 @@ namespace PEX2.Forms
                     row.Cells[addressRelative].Tag = new ChannelCircuit(unit, channelCounter);
                     row.Cells[addressRelative].ToolTipText = string.Format(Default.Occupied1, channelCircuit.Name);
 
-                    channelCounter++;
                 }
-
+                channelCounter++;
             }
         }
         private void fillUnitsGrid()
