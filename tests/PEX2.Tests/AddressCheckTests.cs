@@ -10,6 +10,7 @@ using Xunit;
 
 namespace PEX2.Tests
 {
+    [Collection("settings.xml")]
     public class AddressCheckTests : IDisposable
     {
         private readonly SettingsScope scope = new SettingsScope();

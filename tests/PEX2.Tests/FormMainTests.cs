@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PEX2.Classes;
@@ -11,6 +12,12 @@ using Xunit;
 
 namespace PEX2.Tests
 {
+    /// <summary>
+    /// The tests that change settings.xml or the Settings singleton run one after another (one collection).
+    /// </summary>
+    [CollectionDefinition("settings.xml")]
+    public class SettingsCollection { }
+
     /// <summary>
     /// Keeps settings.xml next to PEX2.exe and the Settings singleton as they were before a test.
     /// </summary>
@@ -71,6 +78,22 @@ namespace PEX2.Tests
         }
 
         /// <summary>
+        /// Runs act on the first open form of type T once it is shown (e.g. by ShowDialog).
+        /// </summary>
+        public static void whenShown<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (form == null) return;
+                timer.Stop();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>
         /// Writes the project as a .pex file.
         /// </summary>
         public static string save(Project p, string path)
@@ -90,6 +113,7 @@ namespace PEX2.Tests
         }
     }
 
+    [Collection("settings.xml")]
     public class FormMainTests : IDisposable
     {
         private readonly SettingsScope scope = new SettingsScope();
@@ -167,27 +191,6 @@ namespace PEX2.Tests
             Assert.Equal(accepted ? label : "10001", unit.Label);
         }
 
-        /// <summary>
-        /// Answers the serial number dialog with the value once it is shown.
-        /// </summary>
-        private static void answerInputBox(string value)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    FormInputBox box = f as FormInputBox;
-                    if (box == null) continue;
-                    timer.Stop();
-                    box.valueStr = value;
-                    box.DialogResult = DialogResult.OK;
-                    break;
-                }
-            };
-            timer.Start();
-        }
-
         [Theory]
         [InlineData("1234", false)]
         [InlineData("12a45", false)]
@@ -198,7 +201,7 @@ namespace PEX2.Tests
             main = new FormMain(writeProject("p", "10001", "10002"));
             UnitAbstract unit = project.projectUnits.Find(u => u.Id == "10001");
 
-            answerInputBox(id);
+            Priv.whenShown<FormInputBox>(box => { box.valueStr = id; box.DialogResult = DialogResult.OK; });
             Assert.Equal(accepted, (bool)Priv.call(main, "changeSerialNumber", unit));
             Assert.Equal(accepted ? id : "10001", unit.Id);
             Assert.Equal(accepted, project.projectChanged);
