@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using PEX2.Classes;
+using PEX2.Classes.Units;
+using PEX2.Forms;
+using Xunit;
+
+namespace PEX2.Tests
+{
+    [Collection("settings.xml")]
+    public class SynchronizerTests : IDisposable
+    {
+        private readonly SettingsScope scope = new SettingsScope();
+
+        public void Dispose()
+        {
+            scope.Dispose();
+        }
+
+        private static UnitPED dimmer(string id, int maxVal, bool connected)
+        {
+            UnitPED unit = new UnitPED(UnitTypeEnum.PED202);
+            unit.Id = id;
+            unit.ChannelsDimmer[0].maxVal = maxVal;
+            unit.Connected = connected;
+            unit.Active = true;
+            return unit;
+        }
+
+        [Theory]
+        [InlineData("btnAllKeep_Click", true)]
+        [InlineData("btnAllOverwrite_Click", false)]
+        public void BusReadKeepsProjectDataOrOverwritesItFromTheBus(string button, bool keepProject)
+        {
+            scope.settings.useSynchronization = true;
+            Project project = new Project(true, new StatusBarLine());
+            UnitPED projectUnit = dimmer("10001", 60, false);
+            projectUnit.Label = "Hall";
+            project.projectUnits.Add(projectUnit);
+            project.projectUnits.Add(dimmer("10002", 50, false));
+            UnitPED busUnit = dimmer("10001", 95, true);
+            List<UnitAbstract> bus = new List<UnitAbstract> { busUnit, dimmer("10003", 40, true) };
+
+            Priv.whenShown<FormBusSynchronizer>(f =>
+            {
+                Priv.click(f, button);
+                Priv.click(f, "btnExecute_Click");
+                f.DialogResult = DialogResult.OK;
+            });
+            project.updateConnected(bus);
+
+            Assert.Equal(new[] { "10001", "10002", "10003" }, project.projectUnits.ConvertAll(u => u.Id));
+            UnitPED paired = (UnitPED)project.projectUnits[0];
+            Assert.Same(keepProject ? projectUnit : busUnit, paired);
+            Assert.Equal(keepProject ? 60 : 95, paired.ChannelsDimmer[0].maxVal);
+            Assert.Equal("Hall", paired.Label);
+            Assert.True(paired.Connected);
+            Assert.False(project.projectUnits[1].Connected);
+        }
+
+        [Fact]
+        public void BusReadWithoutPairedUnitsAddsTheBusUnitsWithoutAsking()
+        {
+            scope.settings.useSynchronization = true;
+            Project project = new Project(true, new StatusBarLine());
+            project.projectUnits.Add(dimmer("10001", 60, false));
+
+            project.updateConnected(new List<UnitAbstract> { dimmer("10003", 40, true) });
+
+            Assert.Equal(new[] { "10001", "10003" }, project.projectUnits.ConvertAll(u => u.Id));
+        }
+    }
+}
