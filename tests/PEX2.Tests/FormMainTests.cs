@@ -259,6 +259,42 @@ namespace PEX2.Tests
         }
 
         [Fact]
+        public void SelectedTreeNodeOpensItsTabAndTheProjectTabOpensAnArchiveProject()
+        {
+            writeProject("archived", "20001");
+            scope.settings.enableArchive = true;
+            scope.settings.archiveDirectory = dir;
+            main = new FormMain(writeProject("p", "10001"));
+            Panel panelUnit = Priv.get<Panel>(main, "panelUnit");
+
+            TreeNode unit = unitNode(project.projectUnits[0]);
+            Priv.call(main, "nodeSelected", tree, new TreeViewEventArgs(unit, TreeViewAction.ByMouse));
+            Assert.IsType<ControlDimmer>(panelUnit.Controls[0]);
+            Assert.True(Priv.get<ToolStripMenuItem>(main, "deleteUnitToolStripMenuItem").Enabled);
+
+            TreeNode archived = tree.Nodes[1].Nodes.Cast<TreeNode>().Single(n => n.Text == "archived");
+            Priv.call(main, "nodeSelected", tree, new TreeViewEventArgs(archived, TreeViewAction.ByMouse));
+            ControlProject tab = Assert.IsType<ControlProject>(panelUnit.Controls[0]);
+            Priv.click(tab, "btnOpen_Click");
+            Assert.Equal("archived", tree.Nodes[0].Text);
+            Assert.Equal("20001", project.projectUnits[0].Id);
+        }
+
+        [Fact]
+        public void ClosingSavesTheWindowPositionAndTheNextStartUsesIt()
+        {
+            scope.settings.remememberLastWindowPosition = true;
+            main = new FormMain();
+            main.Bounds = new System.Drawing.Rectangle(30, 40, 900, 650);
+            Priv.call(main, "FormMain_FormClosing", main, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            Priv.close(main);
+            Settings.loadSettings();
+
+            main = new FormMain();
+            Assert.Equal(new System.Drawing.Rectangle(30, 40, 900, 650), main.Bounds);
+        }
+
+        [Fact]
         public void SettingsAreSavedFromTheFormAndShownAgain()
         {
             main = new FormMain();
