@@ -34,11 +34,10 @@ namespace PEX2.Controls
             lblModified.Text = dateText(project.projectModified);
             lblUnits.Text = project.projectUnits == null ? "0" : project.projectUnits.Count.ToString();
             lblPath.Text = project.Path;
-            // an archive project is shown only; the button opens it
-            tbName.ReadOnly = !project.projectActive;
+            // the name comes from the file name; an archive project is shown only, the button opens it
+            tbName.ReadOnly = true;
             tbComments.ReadOnly = !project.projectActive;
-            tbName.TextChanged += textChanged;
-            tbComments.TextChanged += textChanged;
+            tbComments.TextChanged += commentsChanged;
         }
 
         private static string dateText(DateTime date)
@@ -46,9 +45,8 @@ namespace PEX2.Controls
             return date == DateTime.MinValue ? "-" : date.ToString("g");
         }
 
-        private void textChanged(object sender, EventArgs e)
+        private void commentsChanged(object sender, EventArgs e)
         {
-            project.projectName = tbName.Text;
             project.projectComments = tbComments.Text;
             project.projectChanged = true;
         }
