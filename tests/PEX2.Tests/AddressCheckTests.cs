@@ -10,10 +10,10 @@ using Xunit;
 
 namespace PEX2.Tests
 {
-    [Collection("settings.xml")]
+    [Collection("FormMain settings.xml")]
     public class AddressCheckTests : IDisposable
     {
-        private readonly SettingsScope scope = new SettingsScope();
+        private readonly SettingsFileScope scope = new SettingsFileScope();
         private readonly string path = Path.Combine(Path.GetTempPath(), "pex2-address-" + Guid.NewGuid().ToString("N") + ".pex");
         private FormMain main;
         private FormAddressCheck form;

@@ -9,10 +9,10 @@ using Xunit;
 
 namespace PEX2.Tests
 {
-    [Collection("settings.xml")]
+    [Collection("FormMain settings.xml")]
     public class ExportTests : IDisposable
     {
-        private readonly SettingsScope scope = new SettingsScope();
+        private readonly SettingsFileScope scope = new SettingsFileScope();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "pex2-export-" + Guid.NewGuid().ToString("N"));
 
         public ExportTests()

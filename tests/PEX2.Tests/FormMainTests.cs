@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -15,19 +14,19 @@ namespace PEX2.Tests
     /// <summary>
     /// The tests that change settings.xml or the Settings singleton run one after another (one collection).
     /// </summary>
-    [CollectionDefinition("settings.xml")]
-    public class SettingsCollection { }
+    [CollectionDefinition("FormMain settings.xml")]
+    public class FormMainSettingsCollection { }
 
     /// <summary>
     /// Keeps settings.xml next to PEX2.exe and the Settings singleton as they were before a test.
     /// </summary>
-    internal sealed class SettingsScope : IDisposable
+    internal sealed class SettingsFileScope : IDisposable
     {
         private readonly byte[] original;
         private readonly byte[] snapshot;
         private readonly string path = Settings.getSettingsPath();
 
-        public SettingsScope()
+        public SettingsFileScope()
         {
             original = File.Exists(path) ? File.ReadAllBytes(path) : null;
             Settings.saveSettings();
@@ -113,10 +112,10 @@ namespace PEX2.Tests
         }
     }
 
-    [Collection("settings.xml")]
+    [Collection("FormMain settings.xml")]
     public class FormMainTests : IDisposable
     {
-        private readonly SettingsScope scope = new SettingsScope();
+        private readonly SettingsFileScope scope = new SettingsFileScope();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "pex2-main-" + Guid.NewGuid().ToString("N"));
         private FormMain main;
 

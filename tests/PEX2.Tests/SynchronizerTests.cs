@@ -8,10 +8,10 @@ using Xunit;
 
 namespace PEX2.Tests
 {
-    [Collection("settings.xml")]
+    [Collection("FormMain settings.xml")]
     public class SynchronizerTests : IDisposable
     {
-        private readonly SettingsScope scope = new SettingsScope();
+        private readonly SettingsFileScope scope = new SettingsFileScope();
 
         public void Dispose()
         {
