@@ -280,6 +280,34 @@ namespace PEX2.Tests
         }
 
         [Fact]
+        public void UnitDraggedOntoAnHmiMovesIntoItsPort()
+        {
+            main = new FormMain(writeProject("p", "10001", "10002"));
+            main.Show();
+            project.addUnitOfType(o => { }, UnitTypeEnum.HmiVipexI);
+            Priv.call(main, "loadTreeList");
+            UnitAbstract unit = project.projectUnits[0];
+            Hmi hmi = project.projectHmiUnits[0];
+            TreeNode hmiNode = FormMain.findNodeByTag(tree.Nodes, hmi);
+            System.Drawing.Point at = tree.PointToScreen(new System.Drawing.Point(hmiNode.Bounds.X + 2, hmiNode.Bounds.Y + 2));
+
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != main);
+                if (box == null) return;
+                timer.Stop();
+                box.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            Priv.call(main, "treeViewMain_DragDrop", tree, new DragEventArgs(new DataObject(unitNode(unit)), 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.Link));
+            timer.Stop();
+
+            Assert.Equal(new[] { unit }, hmi.Ports[0].Units);
+            Assert.DoesNotContain(unit, project.projectUnits);
+        }
+
+        [Fact]
         public void ClosingSavesTheWindowPositionAndTheNextStartUsesIt()
         {
             scope.settings.remememberLastWindowPosition = true;

@@ -1417,7 +1417,7 @@ namespace PEX2
 
             else if (nod.Tag as Hmi != null)
             {
-                TreeNode tn = e.Data.GetData(typeof(Hmi)) as TreeNode;
+                TreeNode tn = e.Data.GetData(typeof(TreeNode)) as TreeNode;
 
                 if (tn == null) return;
                 if (tn.Tag == null) return;
