@@ -292,7 +292,7 @@ namespace PEX2.Controls
 			if (unit.hasFunctionOneButton())
 				this.cmbFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionOneButton, (int)DimmerChannelFunction.OneButton));
 			
-			this.cmbFunction.DataSource = this.cmbFunction.Items;
+			this.cmbFunction.DataSource = new System.Collections.ArrayList(this.cmbFunction.Items);
 			this.cmbFunction.DisplayMember = "Key";
 			this.cmbFunction.ValueMember = "Value";
 		}

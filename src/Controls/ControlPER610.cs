@@ -136,6 +136,7 @@ namespace PEX2.Controls
             cbOnline.CheckedChanged += cbOnline_CheckedChanged;
             unit.OnlineModeActivated = false;
             fillGrid();
+            wasChangedBool = false;
 
             disable(!unitPer610.Active);
 
@@ -194,7 +195,6 @@ namespace PEX2.Controls
 
         private void prepareFunctionsCombo()
         {
-            grid.Rows.Clear();
             gridColFunction.Items.Clear();
             gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionNoAction, 0));
             gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionCoded, 9));
@@ -495,6 +495,7 @@ namespace PEX2.Controls
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (!editsValid()) return;
             saveUnit();
             uploadUnit(unitPer610);
             reloadUnit();

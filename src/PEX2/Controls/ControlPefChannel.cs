@@ -173,7 +173,7 @@ namespace PEX2.Controls
             {
                 cbChangeButtonsAssignment.Items.Add(new KeyValuePair<string, int>(@ch.ToString(), ch.ChannelNum));
             }
-            cbChangeButtonsAssignment.DataSource = cbChangeButtonsAssignment.Items;
+            cbChangeButtonsAssignment.DataSource = new System.Collections.ArrayList(cbChangeButtonsAssignment.Items);
             cbChangeButtonsAssignment.DisplayMember = @"Key";
             cbChangeButtonsAssignment.ValueMember = @"Value";
         }

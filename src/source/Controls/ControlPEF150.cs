@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using PEX2.Classes;
 using PEX2.Classes.Protocols;
@@ -30,7 +31,7 @@ namespace PEX2.Controls
 			}
 		}
 
-		public ControlPEF150(StatusBarLine statusBar)
+		public ControlPEF150(StatusBarLine statusBar) : base(statusBar)
 		{
 			InitializeComponent();
 			gridPEFChannels.RowHeadersWidth = 20; //gets ignored otherwise
@@ -51,7 +52,7 @@ namespace PEX2.Controls
 			if (wasChangedBool || topDefault.wasChanged) return true; //doesn't need to be any more sophisticated
 			else
 			{
-				foreach (ControlDimmerChannel pedChannel in this.panelPEDChannels.Controls)
+				foreach (ControlDimmerChannel pedChannel in this.panelPEDChannels.Controls.OfType<ControlDimmerChannel>())
 				{
 					if (pedChannel.wasChanged) return true;
 				}
@@ -203,7 +204,7 @@ namespace PEX2.Controls
 				channel.buttonAssigned = Pef150button.none;
 			}
 
-			foreach (ControlDimmerChannel pedChannel in panelPEDChannels.Controls)
+			foreach (ControlDimmerChannel pedChannel in panelPEDChannels.Controls.OfType<ControlDimmerChannel>())
 			{
 				pedChannel.saveChannel();
 			}
@@ -233,7 +234,7 @@ namespace PEX2.Controls
 			this.gridColAddress.ReadOnly = (settings.addressType == addressType.Cue);
 			this.gridColEnabled.ReadOnly = disable;
 			this.gridColLabel.ReadOnly = disable;
-			foreach (ControlDimmerChannel pCdim in this.panelPEDChannels.Controls)
+			foreach (ControlDimmerChannel pCdim in this.panelPEDChannels.Controls.OfType<ControlDimmerChannel>())
 			{
 				pCdim.disable(disable);
 			}
