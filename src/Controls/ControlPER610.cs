@@ -149,6 +149,8 @@ namespace PEX2.Controls
         private void fillGrid()
         {
             RemoveGridListener();
+            grid.CancelEdit(); //Mono: a current cell left in edit mode is not moved off, Rows.Clear then leaves it detached
+            grid.CurrentCell = null;
             if (unit.OnlineModeActivated)
             {
                 gridColState.Visible = true;

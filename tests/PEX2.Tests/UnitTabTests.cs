@@ -247,7 +247,7 @@ namespace PEX2.Tests
                 UnitPER610 per = NewPer610();
                 per.Firmware = "2.0";
                 per.Connected = true;
-                ControlPER610 tab = new ControlPER610(new StatusBarLine()); //not shown: Mono's grid keeps a stale current cell after focus
+                ControlPER610 tab = Show(new ControlPER610(new StatusBarLine()));
                 tab.loadAndSelectUnit(per);
                 DataGridView grid = Field<DataGridView>(tab, "grid");
                 Field<CheckBox>(tab, "cbOnline").Checked = true;

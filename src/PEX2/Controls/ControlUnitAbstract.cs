@@ -75,8 +75,7 @@ namespace PEX2.Controls
             {
                 try
                 {
-                    if (unit.Protocol.readUnit(unit)) report(Default.UnitReadOk, string.Empty, statusMessageType.Success);
-                    else report(Exceptions.ErrorReadingUnit, string.Empty, statusMessageType.Error);
+                    unit.Protocol.readUnit(unit); //the protocol reports the result
                 }
                 catch (Exception ex)
                 {
@@ -168,12 +167,7 @@ namespace PEX2.Controls
             try
             {
                 statusBar?.setProgress(true);
-                if (unit.Protocol.writeUnit(unit))
-                {
-                    report(Default.UnitWriteOk, unit.Label, statusMessageType.Success);
-                    return true;
-                }
-                report(Exceptions.ErrorWritingUnit, unit.Label, statusMessageType.Error);
+                return unit.Protocol.writeUnit(unit); //the protocol reports the result
             }
             catch (Exception ex)
             {

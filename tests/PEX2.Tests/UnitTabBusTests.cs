@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PEX2.Classes;
+using PEX2.Classes.Units;
+using PEX2.Controls;
+using Xunit;
+
+namespace PEX2.Tests
+{
+    /// <summary>
+    /// Unit tabs of units read from the PEX bus stand-in: Save writes, Reload reads, online mode.
+    /// </summary>
+    [Collection(BusStandIn.Collection)]
+    public class UnitTabBusTests
+    {
+        private static ProtocolAbstract ReadBus(List<string> sent)
+        {
+            ProtocolAbstract protocol = new ProtocolPexOverIP(new StatusBarLine());
+            protocol.MonitorCommand += line => sent.Add(line);
+            Assert.True(protocol.connectPort());
+            protocol.readAllUnits();
+            return protocol;
+        }
+
+        [Fact]
+        public void SaveWritesConnectedPer610AndReloadReadsItBack()
+        {
+            using (new BusStandIn())
+            {
+                ProtocolAbstract protocol = ReadBus(new List<string>());
+                UnitPER610 per = (UnitPER610)protocol.connectedUnits.First(u => u.Id == BusStandIn.Per610Id);
+                ControlPER610 tab = UnitTabTests.Show(new ControlPER610(new StatusBarLine()));
+                tab.loadAndSelectUnit(per);
+                DataGridView grid = UnitTabTests.Field<DataGridView>(tab, "grid");
+                grid.Rows[0].Cells["gridColLabel"].Value = "Door";
+                UnitTabTests.Click(tab, "bottomDefault", "btnSave");
+
+                protocol.readAllUnits();
+                Assert.Equal("Door", ((UnitPER610)protocol.connectedUnits.First(u => u.Id == BusStandIn.Per610Id)).ChannelsPer610[0].Name);
+
+                per.ChannelsPer610[0].Name = "Stale";
+                grid.Rows[0].Cells["gridColLabel"].Value = "Unsaved";
+                UnitTabTests.Click(tab, "bottomDefault", "btnReload");
+                Assert.Equal("Door", per.ChannelsPer610[0].Name);
+                Assert.Equal("Door", grid.Rows[0].Cells["gridColLabel"].Value);
+                protocol.disconnectPort();
+            }
+        }
+
+        [Fact]
+        public void OnlineDimmerSliderSendsLevelAndTimerShowsIt()
+        {
+            Settings settings = Settings.GetSettings();
+            int old = settings.protocolTimerRepeat;
+            settings.protocolTimerRepeat = 20;
+            try
+            {
+                using (new BusStandIn())
+                {
+                    List<string> sent = new List<string>();
+                    ProtocolAbstract protocol = ReadBus(sent);
+                    UnitPED ped = (UnitPED)protocol.connectedUnits.First(u => u.Id == BusStandIn.Ped202Id);
+                    ControlDimmer tab = UnitTabTests.Show(new ControlDimmer(new StatusBarLine()));
+                    tab.loadAndSelectUnit(ped);
+                    ControlDimmerChannel channel = UnitTabTests.Field<Panel>(tab, "panelChannels").Controls.OfType<ControlDimmerChannel>()
+                        .First(c => c.channel.ChannelNum == 1);
+                    Assert.True(channel.cbOnline.Enabled);
+                    channel.cbOnline.Checked = true;
+                    TrackBar tbarMax = UnitTabTests.Field<TrackBar>(channel, "tbarMax");
+                    tbarMax.Value = 40;
+                    typeof(TrackBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tbarMax, new object[] { EventArgs.Empty });
+
+                    Assert.Contains(sent, line => line.Contains("Q1DL" + BusStandIn.Ped202Id + "01040"));
+                    Assert.Equal(40, ped.ChannelsDimmer[1].OnlineCurrentValue);
+                    UnitTabTests.Pump(300);
+                    Assert.Equal(string.Format(PEX2.Resources.Default.OnlineValue1, 40), channel.cbOnline.Text);
+                    protocol.disconnectPort();
+                }
+            }
+            finally
+            {
+                settings.protocolTimerRepeat = old;
+            }
+        }
+
+        [Fact]
+        public void OnlinePer610StateClickTogglesTheRelay()
+        {
+            using (new BusStandIn())
+            {
+                ProtocolAbstract protocol = ReadBus(new List<string>());
+                UnitPER610 per = (UnitPER610)protocol.connectedUnits.First(u => u.Id == BusStandIn.Per610Id);
+                ControlPER610 tab = UnitTabTests.Show(new ControlPER610(new StatusBarLine()));
+                tab.loadAndSelectUnit(per);
+                UnitTabTests.Field<CheckBox>(tab, "cbOnline").Checked = true;
+                DataGridView grid = UnitTabTests.Field<DataGridView>(tab, "grid");
+
+                grid.Rows[2].Cells["gridColState"].Value = true;
+                Assert.True(per.ChannelsPer610[2].currentState);
+                Assert.Equal(true, grid.Rows[2].Cells["gridColState"].Value);
+                grid.Rows[2].Cells["gridColState"].Value = false;
+                Assert.False(per.ChannelsPer610[2].currentState);
+                protocol.disconnectPort();
+            }
+        }
+    }
+}
