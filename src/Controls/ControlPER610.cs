@@ -197,6 +197,7 @@ namespace PEX2.Controls
 
         private void prepareFunctionsCombo()
         {
+            grid.Rows.Clear();
             gridColFunction.Items.Clear();
             gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionNoAction, 0));
             gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionCoded, 9));

@@ -44,16 +44,16 @@ namespace PEX2.Controls
             this.lblCaption.AutoSize = false;
             this.lblCaption.Location = new System.Drawing.Point(8, 6);
             this.lblCaption.Name = "lblCaption";
-            this.lblCaption.Size = new System.Drawing.Size(380, 16);
+            this.lblCaption.Size = new System.Drawing.Size(500, 16);
             this.lblCaption.TabIndex = 0;
             this.lblCaption.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
             // 
             // lblSource
             // 
             this.lblSource.AutoSize = false;
-            this.lblSource.Location = new System.Drawing.Point(400, 6);
+            this.lblSource.Location = new System.Drawing.Point(270, 26);
             this.lblSource.Name = "lblSource";
-            this.lblSource.Size = new System.Drawing.Size(190, 16);
+            this.lblSource.Size = new System.Drawing.Size(220, 16);
             this.lblSource.TabIndex = 1;
             // 
             // lblSerial
@@ -61,7 +61,7 @@ namespace PEX2.Controls
             this.lblSerial.AutoSize = false;
             this.lblSerial.Location = new System.Drawing.Point(8, 26);
             this.lblSerial.Name = "lblSerial";
-            this.lblSerial.Size = new System.Drawing.Size(380, 16);
+            this.lblSerial.Size = new System.Drawing.Size(260, 16);
             this.lblSerial.TabIndex = 2;
             // 
             // lblBank
@@ -69,12 +69,12 @@ namespace PEX2.Controls
             this.lblBank.AutoSize = false;
             this.lblBank.Location = new System.Drawing.Point(8, 54);
             this.lblBank.Name = "lblBank";
-            this.lblBank.Size = new System.Drawing.Size(100, 16);
+            this.lblBank.Size = new System.Drawing.Size(90, 16);
             this.lblBank.TabIndex = 3;
             // 
             // updwnBank
             // 
-            this.updwnBank.Location = new System.Drawing.Point(110, 52);
+            this.updwnBank.Location = new System.Drawing.Point(100, 52);
             this.updwnBank.Name = "updwnBank";
             this.updwnBank.Size = new System.Drawing.Size(55, 20);
             this.updwnBank.TabIndex = 4;
@@ -85,12 +85,12 @@ namespace PEX2.Controls
             this.lblDeviceAddress.AutoSize = false;
             this.lblDeviceAddress.Location = new System.Drawing.Point(8, 84);
             this.lblDeviceAddress.Name = "lblDeviceAddress";
-            this.lblDeviceAddress.Size = new System.Drawing.Size(100, 16);
+            this.lblDeviceAddress.Size = new System.Drawing.Size(90, 16);
             this.lblDeviceAddress.TabIndex = 5;
             // 
             // updwnDeviceAddress
             // 
-            this.updwnDeviceAddress.Location = new System.Drawing.Point(110, 82);
+            this.updwnDeviceAddress.Location = new System.Drawing.Point(100, 82);
             this.updwnDeviceAddress.Name = "updwnDeviceAddress";
             this.updwnDeviceAddress.Size = new System.Drawing.Size(55, 20);
             this.updwnDeviceAddress.TabIndex = 6;
@@ -99,14 +99,14 @@ namespace PEX2.Controls
             // lblFilter
             // 
             this.lblFilter.AutoSize = false;
-            this.lblFilter.Location = new System.Drawing.Point(190, 54);
+            this.lblFilter.Location = new System.Drawing.Point(175, 54);
             this.lblFilter.Name = "lblFilter";
-            this.lblFilter.Size = new System.Drawing.Size(95, 16);
+            this.lblFilter.Size = new System.Drawing.Size(88, 16);
             this.lblFilter.TabIndex = 7;
             // 
             // nudFilter
             // 
-            this.nudFilter.Location = new System.Drawing.Point(290, 52);
+            this.nudFilter.Location = new System.Drawing.Point(265, 52);
             this.nudFilter.Name = "nudFilter";
             this.nudFilter.Size = new System.Drawing.Size(60, 20);
             this.nudFilter.TabIndex = 8;
@@ -116,22 +116,22 @@ namespace PEX2.Controls
             // lblMsFilter
             // 
             this.lblMsFilter.AutoSize = false;
-            this.lblMsFilter.Location = new System.Drawing.Point(355, 54);
+            this.lblMsFilter.Location = new System.Drawing.Point(330, 54);
             this.lblMsFilter.Name = "lblMsFilter";
-            this.lblMsFilter.Size = new System.Drawing.Size(30, 16);
+            this.lblMsFilter.Size = new System.Drawing.Size(45, 16);
             this.lblMsFilter.TabIndex = 9;
             // 
             // lblLongPress
             // 
             this.lblLongPress.AutoSize = false;
-            this.lblLongPress.Location = new System.Drawing.Point(190, 84);
+            this.lblLongPress.Location = new System.Drawing.Point(175, 84);
             this.lblLongPress.Name = "lblLongPress";
-            this.lblLongPress.Size = new System.Drawing.Size(95, 16);
+            this.lblLongPress.Size = new System.Drawing.Size(88, 16);
             this.lblLongPress.TabIndex = 10;
             // 
             // nudLongPress
             // 
-            this.nudLongPress.Location = new System.Drawing.Point(290, 82);
+            this.nudLongPress.Location = new System.Drawing.Point(265, 82);
             this.nudLongPress.Name = "nudLongPress";
             this.nudLongPress.Size = new System.Drawing.Size(60, 20);
             this.nudLongPress.TabIndex = 11;
@@ -141,17 +141,17 @@ namespace PEX2.Controls
             // lblMsLongPress
             // 
             this.lblMsLongPress.AutoSize = false;
-            this.lblMsLongPress.Location = new System.Drawing.Point(355, 84);
+            this.lblMsLongPress.Location = new System.Drawing.Point(330, 84);
             this.lblMsLongPress.Name = "lblMsLongPress";
-            this.lblMsLongPress.Size = new System.Drawing.Size(30, 16);
+            this.lblMsLongPress.Size = new System.Drawing.Size(45, 16);
             this.lblMsLongPress.TabIndex = 12;
             // 
             // cbDaliPower
             // 
             this.cbDaliPower.AutoSize = false;
-            this.cbDaliPower.Location = new System.Drawing.Point(400, 52);
+            this.cbDaliPower.Location = new System.Drawing.Point(380, 52);
             this.cbDaliPower.Name = "cbDaliPower";
-            this.cbDaliPower.Size = new System.Drawing.Size(150, 20);
+            this.cbDaliPower.Size = new System.Drawing.Size(130, 20);
             this.cbDaliPower.TabIndex = 13;
             // 
             // TopDefault

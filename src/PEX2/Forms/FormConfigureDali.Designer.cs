@@ -51,7 +51,7 @@ namespace PEX2.Forms
             // 
             this.gridColBallast.Name = "gridColBallast";
             this.gridColBallast.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.gridColBallast.Width = 70;
+            this.gridColBallast.Width = 100;
             // 
             // gridColChannels
             // 
@@ -80,7 +80,7 @@ namespace PEX2.Forms
             // btnAdd
             // 
             this.btnAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btnAdd.Image = global::PEX2.Resources.icons.add.ToBitmap();
+            this.btnAdd.Text = "+";
             this.btnAdd.Location = new System.Drawing.Point(12, 284);
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new System.Drawing.Size(40, 25);
@@ -91,7 +91,7 @@ namespace PEX2.Forms
             // btnRemove
             // 
             this.btnRemove.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btnRemove.Image = global::PEX2.Resources.icons.delete.ToBitmap();
+            this.btnRemove.Text = "-";
             this.btnRemove.Location = new System.Drawing.Point(58, 284);
             this.btnRemove.Name = "btnRemove";
             this.btnRemove.Size = new System.Drawing.Size(40, 25);
