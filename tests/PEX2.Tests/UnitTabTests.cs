@@ -175,6 +175,29 @@ namespace PEX2.Tests
         }
 
         [Fact]
+        public void CueAddressingDerivesDimmerChannelAddressesFromDeviceAddress()
+        {
+            Settings settings = Settings.GetSettings();
+            addressType old = settings.addressType;
+            settings.addressType = addressType.Cue;
+            try
+            {
+                UnitPED ped = NewPed202();
+                ControlDimmer tab = Show(new ControlDimmer(new StatusBarLine()));
+                tab.loadAndSelectUnit(ped);
+                Field<TopDefault>(tab, "topDefault").updwnDeviceAddress.Value = 3;
+                Assert.Equal(new[] { 7, 8 }, DimmerChannels(tab).Select(c => c.Address));
+                Click(tab, "bottomDefault", "btnSave");
+                Assert.Equal(3, ped.DeviceAddress);
+                Assert.Equal(new[] { 7, 8 }, ped.ChannelsDimmer.Select(c => c.Address));
+            }
+            finally
+            {
+                settings.addressType = old;
+            }
+        }
+
+        [Fact]
         public void ReloadDropsEdits()
         {
             UnitPER610 per = NewPer610();

@@ -159,11 +159,6 @@ namespace PEX2.Controls
         protected bool uploadUnit(UnitAbstract unit)
         {
             if (unit == null || !unit.Connected || unit.Protocol == null) return false;
-            if (!unit.checkUnit())
-            {
-                report(Exceptions.ErrorWritingUnit, unit.errorMessage, statusMessageType.Error);
-                return false;
-            }
             try
             {
                 statusBar?.setProgress(true);
