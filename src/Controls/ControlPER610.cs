@@ -136,6 +136,7 @@ namespace PEX2.Controls
             cbOnline.CheckedChanged += cbOnline_CheckedChanged;
             unit.OnlineModeActivated = false;
             fillGrid();
+            wasChangedBool = false;
 
             disable(!unitPer610.Active);
 
@@ -148,6 +149,8 @@ namespace PEX2.Controls
         private void fillGrid()
         {
             RemoveGridListener();
+            grid.CancelEdit(); //Mono: a current cell left in edit mode is not moved off, Rows.Clear then leaves it detached
+            grid.CurrentCell = null;
             if (unit.OnlineModeActivated)
             {
                 gridColState.Visible = true;
@@ -495,6 +498,7 @@ namespace PEX2.Controls
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (!editsValid()) return;
             saveUnit();
             uploadUnit(unitPer610);
             reloadUnit();

@@ -294,7 +294,7 @@ namespace PEX2.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != main);
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                 if (box == null) return;
                 timer.Stop();
                 box.DialogResult = DialogResult.OK;
