@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using PEX2.Classes;
 using PEX2.Classes.Units;
@@ -69,6 +70,60 @@ namespace PEX2.Tests
             project.updateConnected(new List<UnitAbstract> { dimmer("10003", 40, true) });
 
             Assert.Equal(new[] { "10001", "10003" }, project.projectUnits.ConvertAll(u => u.Id));
+        }
+    }
+
+    [Collection(BusStandIn.Collection)]
+    public class SynchronizerBusTests
+    {
+        [Fact]
+        public void OverwriteUnitsOnBusWritesTheProjectUnitToTheBus()
+        {
+            Settings settings = Settings.GetSettings();
+            bool useSynchronization = settings.useSynchronization;
+            settings.useSynchronization = true;
+            try
+            {
+                using (new BusStandIn())
+                {
+                    ProtocolPexOverIP protocol = new ProtocolPexOverIP(new StatusBarLine());
+                    protocol.connectPort();
+                    protocol.readAllUnits();
+                    Project project = new Project(true, new StatusBarLine());
+                    project.addUnitOfType(o => { }, UnitTypeEnum.PED202);
+                    UnitPED projectUnit = (UnitPED)project.projectUnits[0];
+                    projectUnit.Id = BusStandIn.Ped202Id;
+                    projectUnit.ChannelsDimmer[0].maxVal = 70;
+
+                    Timer confirm = new Timer { Interval = 50 };
+                    confirm.Tick += delegate
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is FormBusSynchronizer));
+                        if (box == null) return;
+                        confirm.Stop();
+                        box.DialogResult = DialogResult.OK;
+                    };
+                    Priv.whenShown<FormBusSynchronizer>(f =>
+                    {
+                        Priv.click(f, "btnAllExport_Click");
+                        confirm.Start();
+                        Priv.click(f, "btnExecute_Click");
+                        f.DialogResult = DialogResult.OK;
+                    });
+                    project.updateConnected(protocol.connectedUnits);
+                    confirm.Stop();
+
+                    Assert.Contains(projectUnit, project.projectUnits);
+                    protocol.readAllUnits();
+                    UnitPED onBus = (UnitPED)protocol.connectedUnits.Single(u => u.Id == BusStandIn.Ped202Id);
+                    Assert.Equal(70, onBus.ChannelsDimmer[0].maxVal);
+                    protocol.disconnectPort();
+                }
+            }
+            finally
+            {
+                settings.useSynchronization = useSynchronization;
+            }
         }
     }
 }
