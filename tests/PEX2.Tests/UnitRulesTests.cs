@@ -222,11 +222,15 @@ namespace PEX2.Tests
                 kitchen.Label = "Kitchen";
                 project.projectUnits.AddRange(new[] { kitchen, hall });
                 UnitAbstract busKitchen = newUnit(UnitTypeEnum.PED202, "11111"), busNew = newUnit(UnitTypeEnum.PEF150, "33333");
-                busKitchen.Connected = busNew.Connected = true;
+                UnitAbstract inHmi = newUnit(UnitTypeEnum.PED108, "44444"), busInHmi = newUnit(UnitTypeEnum.PED108, "44444");
+                project.addUnitOfType(o => { }, UnitTypeEnum.HmiVipexI);
+                project.projectHmiUnits[0].Ports[0].Units.Add(inHmi);
+                busKitchen.Connected = busNew.Connected = busInHmi.Connected = true;
 
-                project.updateConnected(new List<UnitAbstract> { busKitchen, busNew });
+                project.updateConnected(new List<UnitAbstract> { busKitchen, busNew, busInHmi });
 
                 Assert.Equal(new[] { busKitchen, hall, busNew }, project.projectUnits);
+                Assert.Equal(new[] { busInHmi }, project.projectHmiUnits[0].Ports[0].Units);
                 Assert.Equal("Kitchen", busKitchen.Label);
                 Assert.False(hall.Connected);
                 Assert.Equal(Default.SynchronizerAllPairedFromBus, status.Text);

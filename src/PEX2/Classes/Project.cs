@@ -842,11 +842,15 @@ namespace PEX2.Classes {
             }
             else
             {
+                List<UnitAbstract> notInHmi = new List<UnitAbstract>(connectedUnits);
                 foreach (Hmi hmi in projectHmiUnits)
                     foreach (HmiPort port in hmi.Ports)
-                        port.Units = updateConnectedActive(connectedUnits, port.Units, false);
+                    {
+                        port.Units = updateConnectedActive(notInHmi, port.Units, false);
+                        notInHmi.RemoveAll(u => port.Units.Exists(p => p.Id == u.Id)); //paired in the port: not added to the project
+                    }
 
-                projectUnits = updateConnectedActive(connectedUnits, projectUnits, true);
+                projectUnits = updateConnectedActive(notInHmi, projectUnits, true);
             }
         }
 
