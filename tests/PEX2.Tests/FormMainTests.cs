@@ -351,6 +351,7 @@ namespace PEX2.Tests
             }
             Settings.loadSettings();
             Assert.Equal(expected, serialized(Settings.GetSettings()));
+            Assert.Equal(dir, main.archive.ArchiveDir);
 
             using (FormSettings form = new FormSettings(main))
             {

@@ -276,7 +276,7 @@ namespace PEX2.Forms
             settings.loadArchiveOnStartup = cbLoadArchiveOnStartup.Checked;
 
             // If changed directory, then open archiveDirectory
-            if((settings.archiveDirectory != Settings.GetSettings().archiveDirectory) && settings.enableArchive)
+            if((settings.archiveDirectory != formMain.archive.ArchiveDir) && settings.enableArchive)
             {
                 formMain.archive.ArchiveDir = settings.archiveDirectory;
             }
