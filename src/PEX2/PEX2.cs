@@ -18,6 +18,7 @@ namespace PEX2
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
+			Application.ThreadException += Application_ThreadException;
 			FormMain formMain;
 			try {
 				if (args != null && args.Length > 0 && !String.IsNullOrEmpty(args[0]) && args[0].Length > 0) {
