@@ -308,6 +308,52 @@ namespace PEX2.Tests
         }
 
         [Fact]
+        public void ConnectButtonSwitchesToPexOverIpFromTheSettingsAndFollowsTheConnection()
+        {
+            using (new BusStandIn())
+            {
+                scope.settings.protocol = protocolType.PEX;
+                main = new FormMain();
+                ToolStripButton button = Priv.get<ToolStripButton>(main, "toolStripButton_PortConnect");
+                scope.settings.protocol = protocolType.PexOverIP;
+
+                Priv.call(main, "PortConnect_Click", button, EventArgs.Empty);
+                ProtocolAbstract protocol = Priv.get<ProtocolAbstract>(main, "protocol");
+                Assert.IsType<ProtocolPexOverIP>(protocol);
+                Assert.True(protocol.PortConnected);
+                Assert.Equal(PEX2.Resources.Default.DisconnectPort, button.Text);
+
+                Priv.call(main, "PortConnect_Click", button, EventArgs.Empty);
+                Assert.False(protocol.PortConnected);
+                Assert.Equal(PEX2.Resources.Default.ConnectPort, button.Text);
+            }
+        }
+
+        [Theory]
+        [InlineData(DialogResult.Yes, false)]
+        [InlineData(DialogResult.No, true)]
+        public void DeleteRemovesADisconnectedUnitAfterConfirmation(DialogResult answer, bool kept)
+        {
+            main = new FormMain(writeProject("p", "10001", "10002"));
+            UnitAbstract unit = project.projectUnits[0];
+            Priv.set(main, "nodeRightClicked", unitNode(unit));
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (box == null) return;
+                timer.Stop();
+                box.DialogResult = answer;
+            };
+            timer.Start();
+            Priv.click(main, "deleteToolStripMenuItem_Click");
+            timer.Stop();
+
+            Assert.Equal(kept, project.projectUnits.Contains(unit));
+            Assert.Equal(kept, unitNode(unit) != null);
+        }
+
+        [Fact]
         public void ClosingSavesTheWindowPositionAndTheNextStartUsesIt()
         {
             scope.settings.remememberLastWindowPosition = true;
