@@ -155,6 +155,13 @@ namespace PEX2.Tests
                 Assert.Equal("Hall dimmer", ped.Label);
                 Assert.Equal("2.0", ped.Firmware);
                 Assert.Equal(Default.UnitReadOk, status.Text);
+
+                UnitPEF150 pef = (UnitPEF150)protocol.connectedUnits[2];
+                pef.ballasts.Add(new Ballast(5));
+                pef.DaliPowerSupply = true;
+                Assert.True(protocol.readUnit(pef)); // the bus record holds no DALI ballasts: the unit keeps its own
+                Assert.Equal(5, Assert.Single(pef.ballasts).shortAddress);
+                Assert.True(pef.DaliPowerSupply);
             }
         }
 

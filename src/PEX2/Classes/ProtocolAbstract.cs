@@ -234,6 +234,11 @@ namespace PEX2.Classes
                     throw new PexBusException(String.Format(Exceptions.MalformedResponse1, unit.UnitType, read.UnitType));
                 read.Label = unit.Label;
                 read.DeviceAddress = unit.DeviceAddress;
+                if (unit is UnitPEF150) // the record holds no DALI ballasts and power: the unit keeps its own
+                {
+                    ((UnitPEF150)read).ballasts = ((UnitPEF150)unit).ballasts;
+                    ((UnitPEF150)read).DaliPowerSupply = ((UnitPEF150)unit).DaliPowerSupply;
+                }
                 unit.copyTo(read);
             }
             catch (Exception ex)
