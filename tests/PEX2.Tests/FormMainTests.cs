@@ -77,19 +77,21 @@ namespace PEX2.Tests
         }
 
         /// <summary>
-        /// Runs act on the first open form of type T once it is shown (e.g. by ShowDialog).
+        /// Runs act on the first open form of type T (that which accepts) once it is shown (e.g. by ShowDialog).
         /// </summary>
-        public static void whenShown<T>(Action<T> act) where T : Form
+        /// <returns>The timer that waits for the form, to stop it if the form never comes</returns>
+        public static Timer whenShown<T>(Action<T> act, Func<T, bool> which = null) where T : Form
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(which ?? (f => true));
                 if (form == null) return;
                 timer.Stop();
                 act(form);
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>
@@ -291,15 +293,7 @@ namespace PEX2.Tests
             TreeNode hmiNode = FormMain.findNodeByTag(tree.Nodes, hmi);
             System.Drawing.Point at = tree.PointToScreen(new System.Drawing.Point(hmiNode.Bounds.X + 2, hmiNode.Bounds.Y + 2));
 
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box == null) return;
-                timer.Stop();
-                box.DialogResult = DialogResult.OK;
-            };
-            timer.Start();
+            Timer timer = Priv.whenShown<Form>(box => box.DialogResult = DialogResult.OK, f => f.Modal);
             Priv.call(main, "treeViewMain_DragDrop", tree, new DragEventArgs(new DataObject(unitNode(unit)), 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.Link));
             timer.Stop();
 
@@ -337,15 +331,7 @@ namespace PEX2.Tests
             main = new FormMain(writeProject("p", "10001", "10002"));
             UnitAbstract unit = project.projectUnits[0];
             Priv.set(main, "nodeRightClicked", unitNode(unit));
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box == null) return;
-                timer.Stop();
-                box.DialogResult = answer;
-            };
-            timer.Start();
+            Timer timer = Priv.whenShown<Form>(box => box.DialogResult = answer, f => f.Modal);
             Priv.click(main, "deleteToolStripMenuItem_Click");
             timer.Stop();
 

@@ -95,24 +95,16 @@ namespace PEX2.Tests
                     projectUnit.Id = BusStandIn.Ped202Id;
                     projectUnit.ChannelsDimmer[0].maxVal = 70;
 
-                    Timer confirm = new Timer { Interval = 50 };
-                    confirm.Tick += delegate
-                    {
-                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is FormBusSynchronizer));
-                        if (box == null) return;
-                        confirm.Stop();
-                        box.DialogResult = DialogResult.OK;
-                    };
+                    Timer confirm = null;
                     Priv.whenShown<FormBusSynchronizer>(f =>
                     {
                         Priv.click(f, "btnAllExport_Click");
-                        confirm.Start();
+                        confirm = Priv.whenShown<Form>(box => box.DialogResult = DialogResult.OK, box => box.Modal && box != f);
                         Priv.click(f, "btnExecute_Click");
                         f.DialogResult = DialogResult.OK;
                     });
                     project.updateConnected(protocol.connectedUnits);
                     confirm.Stop();
-
                     Assert.Contains(projectUnit, project.projectUnits);
                     protocol.readAllUnits();
                     UnitPED onBus = (UnitPED)protocol.connectedUnits.Single(u => u.Id == BusStandIn.Ped202Id);
