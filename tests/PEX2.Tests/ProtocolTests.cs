@@ -119,6 +119,7 @@ namespace PEX2.Tests
                 ped.ChannelsDimmer[0].maxVal = 80;
                 ped.ChannelsDimmer[0].shortFade = 1.5M;
                 ped.ChannelsDimmer[1].Name = "Hall";
+                ped.ChannelsDimmer[1].channelFunction = DimmerChannelFunction.OneButton;
                 pef.unitPEF150Channel[3].enabled = false;
                 pef.unitPEF150Channel[3].Address = 12;
                 Assert.True(protocol.writeUnit(per) && protocol.writeUnit(ped) && protocol.writeUnit(pef));
@@ -135,6 +136,7 @@ namespace PEX2.Tests
                 Assert.Equal(80, ped.ChannelsDimmer[0].maxVal);
                 Assert.Equal(1.5M, ped.ChannelsDimmer[0].shortFade);
                 Assert.Equal("Hall", ped.ChannelsDimmer[1].Name);
+                Assert.Equal(DimmerChannelFunction.OneButton, ped.ChannelsDimmer[1].channelFunction);
                 Assert.False(pef.unitPEF150Channel[3].enabled);
                 Assert.Equal(12, pef.unitPEF150Channel[3].Address);
             }

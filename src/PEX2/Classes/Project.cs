@@ -598,6 +598,9 @@ namespace PEX2.Classes {
                     case 5:
                         channel.channelFunction = DimmerChannelFunction.Fluorescent;
                         break;
+                    case 6:
+                        channel.channelFunction = DimmerChannelFunction.OneButton;
+                        break;
                     default:
                         channel.channelFunction = DimmerChannelFunction.NoAction;
                         break;

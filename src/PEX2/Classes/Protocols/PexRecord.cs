@@ -18,7 +18,7 @@ namespace PEX2.Classes.Protocols
 
         /// <summary>Dimmer function codes of the record, in code order</summary>
         private static readonly DimmerChannelFunction[] dimmerFunctions = { DimmerChannelFunction.NoAction, DimmerChannelFunction.Toggle,
-            DimmerChannelFunction.SolidState, DimmerChannelFunction.Dimmer, DimmerChannelFunction.ThreeButton, DimmerChannelFunction.Fluorescent };
+            DimmerChannelFunction.SolidState, DimmerChannelFunction.Dimmer, DimmerChannelFunction.ThreeButton, DimmerChannelFunction.Fluorescent, DimmerChannelFunction.OneButton };
 
         private static readonly string[] dimmerTypes = { "PED108", "PED202", "PEF200", "PET102", "PET105", "PEA208" };
 
