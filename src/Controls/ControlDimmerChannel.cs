@@ -563,8 +563,8 @@ namespace PEX2.Controls
 				tbShortFade.BackColor = ControlUnitAbstract.COLOR_CHANGED;
 				wasChanged = true;
 				
-				if (!string.IsNullOrEmpty(tbShortFade.Text) && tbShortFade.Text.Substring(tbShortFade.Text.Length-1, 1)==nfi.NumberDecimalSeparator)
-					tbShortFade.Text = DimmerChannel.shortFadeMax(unitFirmwareVersion, adding).ToString() + nfi.NumberDecimalSeparator;
+				if (!string.IsNullOrEmpty(tbShortFade.Text) && ".,".Contains(tbShortFade.Text.Substring(tbShortFade.Text.Length-1, 1)))
+					tbShortFade.Text = DimmerChannel.shortFadeMax(unitFirmwareVersion, adding).ToString() + tbShortFade.Text.Substring(tbShortFade.Text.Length-1, 1);
 				else
 					tbShortFade.Text = DimmerChannel.shortFadeMax(unitFirmwareVersion, adding).ToString();
 			}

@@ -135,6 +135,20 @@ namespace PEX2.Tests
             Assert.Equal(90, DimmerChannels(back)[0].MaxVal);
         }
 
+        [Fact]
+        public void DimmerShortFadeTypedWithAPointIsSaved()
+        {
+            UnitPED ped = NewPed202();
+            ped.ChannelsDimmer[0].channelFunction = DimmerChannelFunction.Dimmer;
+            ControlDimmer tab = Show(new ControlDimmer(new StatusBarLine()));
+            tab.loadAndSelectUnit(ped);
+            TextBox box = Field<TextBox>(DimmerChannels(tab)[0], "tbShortFade");
+            box.SelectAll();
+            foreach (char c in "2.5") box.SelectedText = c.ToString(); // keys typed at the caret
+            Click(tab, "bottomDefault", "btnSave");
+            Assert.Equal(2.5M, ped.ChannelsDimmer[0].shortFade);
+        }
+
         [Theory]
         [InlineData("gridColTime", "x")]
         [InlineData("gridColAddress", "97")]
