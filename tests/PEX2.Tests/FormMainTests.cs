@@ -168,6 +168,20 @@ namespace PEX2.Tests
         }
 
         [Fact]
+        public void SplashPaintsTheProgressTextWhileTheMainFormLoads()
+        {
+            string painted = null;
+            Timer wait = Priv.whenShown<FormSplash>(splash =>
+            {
+                Label label = Priv.get<Label>(splash, "lblProgress");
+                label.Paint += (s, e) => painted = label.Text;
+            });
+            main = new FormMain();
+            wait.Stop();
+            Assert.Equal(PEX2.Resources.Default.loadingProgressDone, painted);
+        }
+
+        [Fact]
         public void StartWithoutBusReportsItOnTheStatusBarAndGoesOn()
         {
             scope.settings.readBusOnStartup = true;

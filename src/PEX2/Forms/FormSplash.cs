@@ -30,7 +30,7 @@ namespace PEX2
             }
             if (text != null) lblProgress.Text = text;
             if (percent >= 0) progressBar.Value = Math.Min(percent, progressBar.Maximum);
-            Update();
+            Application.DoEvents();
         }
 
         /// <summary>
