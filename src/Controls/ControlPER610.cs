@@ -67,6 +67,8 @@ namespace PEX2.Controls
             fieldInvisible.BackColor = SystemColors.Control;
 
             grid.DataError += grid_DataError;
+            grid.CellFormatting += grid_CellFormatting;
+            grid.EditingControlShowing += grid_EditingControlShowing;
         }
 
         private void AddGridListener() {
@@ -88,6 +90,21 @@ namespace PEX2.Controls
                 e.Cancel = true;
                 grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = null;
             }
+        }
+
+        private void grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex != grid.Columns.IndexOf(gridColFunction)) return;
+            foreach (KeyValuePair<string, int> item in gridColFunction.Items)
+                if (item.Value.ToString().Equals(e.Value)) e.Value = item.Key; //Mono's combo cell shows its value as it is
+        }
+
+        private void grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox combo = e.Control as ComboBox;
+            if (combo == null) return;
+            combo.DisplayMember = "Key"; //Mono gives the editing combo the items only
+            combo.SelectedIndex = combo.FindStringExact(grid.CurrentCell.FormattedValue.ToString());
         }
 
         public override void loadUnit(UnitAbstract unit)
@@ -184,7 +201,7 @@ namespace PEX2.Controls
                 }
 
                 int isChannelFunctionBlocking = (int) channel.channelFunction;
-                grid.Rows[i].Cells["gridColFunction"].Value = isChannelFunctionBlocking;
+                grid.Rows[i].Cells["gridColFunction"].Value = Convert.ChangeType(isChannelFunctionBlocking, grid.Rows[i].Cells["gridColFunction"].ValueType); //a string under Mono, whose combo cell commits the name shown
                 hideCell(conditionPairwithField(isChannelFunctionBlocking), grid.Rows[i].Cells["gridColPairWith"], channel.channelPair.ToString());
                 hideCell(conditionTimeField(isChannelFunctionBlocking), grid.Rows[i].Cells["gridColTime"], channel.timeToString);
                 grid.Rows[i].Cells["gridColLabel"].Value = channel.Name;
@@ -325,6 +342,7 @@ namespace PEX2.Controls
                         break;
                     case "gridColFunction":
                         if (val == null) return;
+                        foreach (KeyValuePair<string, int> item in gridColFunction.Items) if (item.Key.Equals(val)) grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = val = item.Value.ToString(); //the name Mono commits
                         int val2 = int.Parse(val.ToString());
                         if ((int)channel.channelFunction == val2) changed = false;
                         hideCell(conditionTimeField(val2), grid.Rows[e.RowIndex].Cells["gridColTime"], channel.timeToString);

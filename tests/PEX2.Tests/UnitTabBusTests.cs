@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using PEX2.Classes;
 using PEX2.Classes.Units;
 using PEX2.Controls;
+using PEX2.Resources;
 using Xunit;
 
 namespace PEX2.Tests
@@ -32,20 +33,31 @@ namespace PEX2.Tests
             {
                 ProtocolAbstract protocol = ReadBus(new List<string>());
                 UnitPER610 per = (UnitPER610)protocol.connectedUnits.First(u => u.Id == BusStandIn.Per610Id);
-                ControlPER610 tab = UnitTabTests.Show(new ControlPER610(new StatusBarLine()));
-                tab.loadAndSelectUnit(per);
+                ControlPER610 tab = new ControlPER610(new StatusBarLine());
+                tab.loadAndSelectUnit(per); //then shown, as FormMain.selectTab does
+                UnitTabTests.Show(tab);
                 DataGridView grid = UnitTabTests.Field<DataGridView>(tab, "grid");
                 grid.Rows[0].Cells["gridColLabel"].Value = "Door";
+                UnitTabTests.ClickCell(grid, 0, "gridColFunction");
+                ComboBox function = (ComboBox)grid.EditingControl;
+                Assert.Equal(Default.functionRelay, function.Text);
+                function.SelectedIndex = function.FindStringExact(Default.functionDelayedOff);
+                UnitTabTests.ClickCell(grid, 1, "gridColLabel");
+                Assert.Equal(Default.functionDelayedOff, grid.Rows[0].Cells["gridColFunction"].FormattedValue);
                 UnitTabTests.Click(tab, "bottomDefault", "btnSave");
 
                 protocol.readAllUnits();
-                Assert.Equal("Door", ((UnitPER610)protocol.connectedUnits.First(u => u.Id == BusStandIn.Per610Id)).ChannelsPer610[0].Name);
+                UnitPER610Channel written = ((UnitPER610)protocol.connectedUnits.First(u => u.Id == BusStandIn.Per610Id)).ChannelsPer610[0];
+                Assert.Equal("Door", written.Name);
+                Assert.Equal(PERChannelFunction.DelayedOff, written.channelFunction);
 
                 per.ChannelsPer610[0].Name = "Stale";
+                per.ChannelsPer610[0].channelFunction = PERChannelFunction.Relay;
                 grid.Rows[0].Cells["gridColLabel"].Value = "Unsaved";
                 UnitTabTests.Click(tab, "bottomDefault", "btnReload");
                 Assert.Equal("Door", per.ChannelsPer610[0].Name);
                 Assert.Equal("Door", grid.Rows[0].Cells["gridColLabel"].Value);
+                Assert.Equal(Default.functionDelayedOff, grid.Rows[0].Cells["gridColFunction"].FormattedValue);
                 protocol.disconnectPort();
             }
         }

@@ -36,6 +36,7 @@ namespace PEX2.Tests
         {
             Form form = new Form();
             form.ClientSize = new System.Drawing.Size(700, 700);
+            form.BindingContext = new BindingContext(); //as FormMain's, made by its monitor ListBox: made by a combo cell's edit, Mono rebinds the grid
             tab.Dock = DockStyle.Fill;
             form.Controls.Add(tab);
             form.Show();
@@ -46,6 +47,16 @@ namespace PEX2.Tests
         internal static void Click(Control tab, string field, string button)
         {
             Field<Button>(Field<object>(tab, field), button).PerformClick();
+        }
+
+        /// <summary>Clicks a grid cell as the mouse does: WM_LBUTTONDOWN and WM_LBUTTONUP at its centre</summary>
+        internal static void ClickCell(DataGridView grid, int row, string column)
+        {
+            System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            IntPtr at = (IntPtr)((r.Y + r.Height / 2) << 16 | (r.X + r.Width / 2));
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (int msg in new[] { 0x201, 0x202 }) wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, msg, (IntPtr)1, at) });
+            Application.DoEvents();
         }
 
         private static ControlDimmerChannel[] DimmerChannels(ControlDimmer tab)
