@@ -320,7 +320,7 @@ namespace PEX2.Controls
                 switch (grid.Columns[e.ColumnIndex].Name)
                 {
                     case "gridColState":
-                        if (unit.OnlineModeActivated) unit.Protocol.onlinePER610(unitPer610, channel.ChannelNum);
+                        if (unit.OnlineModeActivated && !object.Equals(grid.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue, val)) unit.Protocol.onlinePER610(unitPer610, channel.ChannelNum); //a click changes the edited value only: toggle then, not again when it is committed
                         grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = unitPer610.ChannelsPer610[e.RowIndex].currentState;
                         return;
                     case "gridColChannel":

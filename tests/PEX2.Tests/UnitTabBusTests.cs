@@ -103,18 +103,24 @@ namespace PEX2.Tests
         {
             using (new BusStandIn())
             {
-                ProtocolAbstract protocol = ReadBus(new List<string>());
+                List<string> sent = new List<string>();
+                ProtocolAbstract protocol = ReadBus(sent);
                 UnitPER610 per = (UnitPER610)protocol.connectedUnits.First(u => u.Id == BusStandIn.Per610Id);
                 ControlPER610 tab = UnitTabTests.Show(new ControlPER610(new StatusBarLine()));
                 tab.loadAndSelectUnit(per);
                 UnitTabTests.Field<CheckBox>(tab, "cbOnline").Checked = true;
                 DataGridView grid = UnitTabTests.Field<DataGridView>(tab, "grid");
 
-                grid.Rows[2].Cells["gridColState"].Value = true;
-                Assert.True(per.ChannelsPer610[2].currentState);
-                Assert.Equal(true, grid.Rows[2].Cells["gridColState"].Value);
-                grid.Rows[2].Cells["gridColState"].Value = false;
+                UnitTabTests.ClickCell(grid, 0, "gridColState"); //the current cell, left in edit mode by going online
+                Assert.True(per.ChannelsPer610[0].currentState);
+                Assert.Equal(true, grid.Rows[0].Cells["gridColState"].EditedFormattedValue);
+                UnitTabTests.ClickCell(grid, 2, "gridColState");
+                UnitTabTests.ClickCell(grid, 2, "gridColState");
+                UnitTabTests.ClickCell(grid, 2, "gridColLabel");
                 Assert.False(per.ChannelsPer610[2].currentState);
+                Assert.Equal(false, grid.Rows[2].Cells["gridColState"].Value);
+                string q1rt = ">> Q1RT" + BusStandIn.Per610Id;
+                Assert.Equal(new[] { q1rt + "00", q1rt + "02", q1rt + "02" }, sent.Where(line => line.StartsWith(">> Q1RT")));
                 protocol.disconnectPort();
             }
         }
