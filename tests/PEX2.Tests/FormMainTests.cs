@@ -176,6 +176,7 @@ namespace PEX2.Tests
                 Label label = Priv.get<Label>(splash, "lblProgress");
                 label.Paint += (s, e) => painted = label.Text;
             });
+            wait.Interval = 1; // the splash is open for some tens of ms only
             main = new FormMain();
             wait.Stop();
             Assert.Equal(PEX2.Resources.Default.loadingProgressDone, painted);
