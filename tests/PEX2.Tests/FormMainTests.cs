@@ -178,6 +178,35 @@ namespace PEX2.Tests
             Assert.Empty(project.projectUnits);
         }
 
+        [Fact]
+        public void StartWithTheBusKeepsTheBallastsAndTheSceneChannelsOfTheUnitsItReads()
+        {
+            using (new BusStandIn())
+            {
+                Project p = new Project(true, new StatusBarLine());
+                p.addUnitOfType(o => { }, UnitTypeEnum.PEF150);
+                p.addUnitOfType(o => { }, UnitTypeEnum.PED202);
+                UnitPEF150 pef = (UnitPEF150)p.projectUnits[0];
+                pef.Id = BusStandIn.Pef150Id;
+                pef.ballasts.Add(new Ballast(7));
+                p.projectUnits[1].Id = BusStandIn.Ped202Id;
+                Hmi hmi = Hmi.CreateNew(p); // the port holds the PEF150, then the PED202: the bus reads them the other way round
+                hmi.Screens.Add(new HmiScreen { Scenes = { new HmiScene { Channels = { new SceneChannel { Channel = pef.Channels[1], Value = 80 } } } } });
+                hmi.beforeSerialization();
+                string path = Priv.save(p, Path.Combine(dir, "p.pex"));
+                scope.settings.readBusOnStartup = scope.settings.connectPortOnStartup = true;
+                scope.settings.synchronizationDirectionDefault = synchronizationDirection.OverwriteFromBus;
+
+                main = new FormMain(path);
+                Assert.True(project.saveProject());
+                Hmi loaded = Project.loadProject(true, path, new StatusBarLine(), null).projectHmiUnits[0];
+                UnitPEF150 read = (UnitPEF150)loaded.Ports[0].Units.Single(u => u.Id == BusStandIn.Pef150Id);
+                Assert.Equal("Dali 2", read.Channels[1].Name);
+                Assert.Equal(7, Assert.Single(read.ballasts).shortAddress);
+                Assert.Same(read.Channels[1], loaded.Screens[0].Scenes[0].Channels.Single().Channel);
+            }
+        }
+
         [Theory]
         [InlineData("A", false)]
         [InlineData("AB", true)]

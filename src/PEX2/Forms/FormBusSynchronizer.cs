@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using PEX2.Classes;
+using PEX2.Classes.Units;
 using PEX2;
 using PEX2.Resources;
 
@@ -237,6 +238,16 @@ namespace PEX2.Forms
                         connectedUnitsSync[i].Connected = true;
                         if (connectedUnitsSync[i].Label == connectedUnitsSync[i].Id && projectUnitsSync[i].Label != projectUnitsSync[i].Id) //if default label (id) in the bus -> use label from project
                             connectedUnitsSync[i].Label = projectUnitsSync[i].Label;
+                        if (connectedUnitsSync[i].UnitType == projectUnitsSync[i].UnitType && connectedUnitsSync[i].Channels != null) // the record holds no channel ids (HMI scenes link by them), no DALI ballasts and power: the unit keeps the project's
+                        {
+                            for (int j = 0; j < connectedUnitsSync[i].Channels.Length; j++)
+                                connectedUnitsSync[i].Channels[j].ChannelId = projectUnitsSync[i].Channels[j].ChannelId;
+                            if (connectedUnitsSync[i] is UnitPEF150)
+                            {
+                                ((UnitPEF150)connectedUnitsSync[i]).ballasts = ((UnitPEF150)projectUnitsSync[i]).ballasts;
+                                ((UnitPEF150)connectedUnitsSync[i]).DaliPowerSupply = ((UnitPEF150)projectUnitsSync[i]).DaliPowerSupply;
+                            }
+                        }
                         unitsResult.Add(connectedUnitsSync[i]);
                         break;
                 }
