@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PEX2.Classes;
@@ -76,12 +77,25 @@ namespace PEX2.Tests
     [Collection(BusStandIn.Collection)]
     public class SynchronizerBusTests
     {
+        /// <summary>
+        /// Clicks the middle of the cell as Mono raises a mouse click on the grid: down, then click, then up
+        /// </summary>
+        private static void clickCell(DataGridView grid, string column, int row)
+        {
+            Rectangle r = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string on in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                Priv.call(grid, on, e);
+        }
+
         [Fact]
-        public void OverwriteUnitsOnBusWritesTheProjectUnitToTheBus()
+        public void DirectionClickedInARowIsCarriedOutForItsUnit()
         {
             Settings settings = Settings.GetSettings();
             bool useSynchronization = settings.useSynchronization;
+            synchronizationDirection direction = settings.synchronizationDirectionDefault;
             settings.useSynchronization = true;
+            settings.synchronizationDirectionDefault = synchronizationDirection.OverwriteFromBus;
             try
             {
                 using (new BusStandIn())
@@ -90,23 +104,35 @@ namespace PEX2.Tests
                     protocol.connectPort();
                     protocol.readAllUnits();
                     Project project = new Project(true, new StatusBarLine());
+                    project.addUnitOfType(o => { }, UnitTypeEnum.PER610);
                     project.addUnitOfType(o => { }, UnitTypeEnum.PED202);
-                    UnitPED projectUnit = (UnitPED)project.projectUnits[0];
+                    UnitPER610 kept = (UnitPER610)project.projectUnits[0];
+                    kept.Id = BusStandIn.Per610Id;
+                    kept.ChannelsPer610[0].Name = "Porch";
+                    UnitPED projectUnit = (UnitPED)project.projectUnits[1];
                     projectUnit.Id = BusStandIn.Ped202Id;
                     projectUnit.ChannelsDimmer[0].maxVal = 70;
 
                     Timer confirm = null;
+                    object[] checkedBoxes = null;
                     Priv.whenShown<FormBusSynchronizer>(f =>
                     {
-                        Priv.click(f, "btnAllExport_Click");
+                        DataGridView grid = Priv.get<DataGridView>(f, "gridUnits");
+                        clickCell(grid, "gridColKeepProject", 0);
+                        clickCell(grid, "gridColExportToBus", 1);
+                        checkedBoxes = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>()
+                            .Where(c => c.EditedFormattedValue is bool && (bool)c.EditedFormattedValue).Select(c => c.OwningColumn.Name))).ToArray();
                         confirm = Priv.whenShown<Form>(box => box.DialogResult = DialogResult.OK, box => box.Modal && box != f);
                         Priv.click(f, "btnExecute_Click");
                         f.DialogResult = DialogResult.OK;
                     });
                     project.updateConnected(protocol.connectedUnits);
                     confirm.Stop();
+                    Assert.Equal(new[] { "gridColKeepProject", "gridColExportToBus" }, checkedBoxes);
+                    Assert.Same(kept, project.projectUnits[0]);
                     Assert.Contains(projectUnit, project.projectUnits);
                     protocol.readAllUnits();
+                    Assert.Equal("Relay 1", ((UnitPER610)protocol.connectedUnits.Single(u => u.Id == BusStandIn.Per610Id)).ChannelsPer610[0].Name);
                     UnitPED onBus = (UnitPED)protocol.connectedUnits.Single(u => u.Id == BusStandIn.Ped202Id);
                     Assert.Equal(70, onBus.ChannelsDimmer[0].maxVal);
                     protocol.disconnectPort();
@@ -115,6 +141,7 @@ namespace PEX2.Tests
             finally
             {
                 settings.useSynchronization = useSynchronization;
+                settings.synchronizationDirectionDefault = direction;
             }
         }
     }

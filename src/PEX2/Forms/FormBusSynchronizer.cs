@@ -291,6 +291,7 @@ namespace PEX2.Forms
         private void addGridListeners()
         {
             this.gridUnits.CellClick += new DataGridViewCellEventHandler(gridUnits_CellClick);
+            this.gridUnits.CellContentClick += new DataGridViewCellEventHandler(gridUnits_CellClick); // after the checkbox has toggled itself (on Mono after CellClick)
             this.gridUnits.CellDoubleClick += new DataGridViewCellEventHandler(gridUnits_CellDoubleClick);
             this.gridUnits.KeyDown += new KeyEventHandler(gridUnits_KeyDown);
         }
