@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PEX2.Classes;
@@ -77,17 +76,6 @@ namespace PEX2.Tests
     [Collection(BusStandIn.Collection)]
     public class SynchronizerBusTests
     {
-        /// <summary>
-        /// Clicks the middle of the cell as Mono raises a mouse click on the grid: down, then click, then up
-        /// </summary>
-        private static void clickCell(DataGridView grid, string column, int row)
-        {
-            Rectangle r = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
-            foreach (string on in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
-                Priv.call(grid, on, e);
-        }
-
         [Fact]
         public void DirectionClickedInARowIsCarriedOutForItsUnit()
         {
@@ -118,8 +106,8 @@ namespace PEX2.Tests
                     Priv.whenShown<FormBusSynchronizer>(f =>
                     {
                         DataGridView grid = Priv.get<DataGridView>(f, "gridUnits");
-                        clickCell(grid, "gridColKeepProject", 0);
-                        clickCell(grid, "gridColExportToBus", 1);
+                        UnitTabTests.ClickCell(grid, 0, "gridColKeepProject");
+                        UnitTabTests.ClickCell(grid, 1, "gridColExportToBus");
                         checkedBoxes = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>()
                             .Where(c => c.EditedFormattedValue is bool && (bool)c.EditedFormattedValue).Select(c => c.OwningColumn.Name))).ToArray();
                         confirm = Priv.whenShown<Form>(box => box.DialogResult = DialogResult.OK, box => box.Modal && box != f);
