@@ -231,6 +231,7 @@ namespace PEX2.Classes.Units
                 ExceptionHandler.handleThis(
                     String.Format(Exceptions.UnableToGetIp1, IpAddress, ip),
                     statusMessageType.Error);
+                tcp.Close();
                 return;
             }
 
@@ -257,6 +258,10 @@ namespace PEX2.Classes.Units
             {
                 ExceptionHandler.handleThis(e.Message, e.ToString() + Environment.NewLine + (e.InnerException != null ? e.InnerException.Message : String.Empty), statusMessageType.Error);
             }
+            finally
+            {
+                tcp.Close();
+            }
 
         }
 
@@ -280,15 +285,24 @@ namespace PEX2.Classes.Units
             {
                 if (port.Units.Count > 0)
                     project.projectUnits.AddRange(port.Units);
+                foreach (HmiPort subPort in port.Ports.ToArray()) deletePortRecur(subPort, project);
             }
             Ports.Clear();
         }
         internal void deletePortRecur(HmiPort toBeDeleted, Project project)
         {
-            foreach (HmiPort p in toBeDeleted.Ports)
+            foreach (HmiPort p in toBeDeleted.Ports.ToArray())
                 deletePortRecur(p, project);
-            Ports.Remove(toBeDeleted);
+            removePort(Ports, toBeDeleted);
             if (toBeDeleted.Units.Count > 0) project.projectUnits.AddRange(toBeDeleted.Units);
+        }
+
+        /// <summary>
+        /// Removes the port from the list or from the sub-ports of its ports
+        /// </summary>
+        private static void removePort(List<HmiPort> ports, HmiPort port)
+        {
+            if (!ports.Remove(port)) foreach (HmiPort p in ports) removePort(p.Ports, port);
         }
     }
 }

@@ -146,7 +146,9 @@ namespace PEX2.Classes
         {
             if (this.statusDropDownToolStrip.DropDown == null || statusDropDownToolStrip.DropDown.Items.Count == 0)
             {
+                ToolStripDropDown old = this.statusDropDownToolStrip.DropDown;
                 this.statusDropDownToolStrip.DropDown = new ToolStripDropDown();
+                if (old != null) old.Dispose();
             }
 
             #region prepare text

@@ -463,7 +463,7 @@ namespace PEX2.Controls
 			this.MinimumSize = new System.Drawing.Size(380, 130);
 			this.Name = "ControlDimmerChannel";
 			this.ttVerbose.SetToolTip(this, resources.GetString("$this.ToolTip"));
-			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ControlDimmerChannel_MouseMove);
+			this.gbChannel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ControlDimmerChannel_MouseMove);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.tbarMax)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.tbarInter)).EndInit();

@@ -276,6 +276,7 @@ namespace PEX2.Controls
 		private void prepareFunctionsCombo()
 		{
 			//clears everything
+			this.cmbFunction.DataSource = null;
 			this.cmbFunction.Items.Clear();
 			
 			this.cmbFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionNoAction, (int)DimmerChannelFunction.NoAction));
@@ -555,6 +556,7 @@ namespace PEX2.Controls
 			}
 			catch (FormatException) {
 				this.errorProvider1.SetError(tbShortFade, "Invalid value");
+				return;
 			}
 			
 			if (adding == channel.shortFade)
@@ -609,7 +611,7 @@ namespace PEX2.Controls
 		{
 			if (cbOnline.Enabled || !ttVerbose.Active || isDisabled)
 				return;
-			Control c = this.GetChildAtPoint(e.Location);
+			Control c = gbChannel.GetChildAtPoint(e.Location); //the disabled box's group box gets its mouse moves
 			if (c==null)
 				return;
 			
@@ -619,10 +621,10 @@ namespace PEX2.Controls
             		ttVerbose.Show(Resources.Default.ttOnlineDisabled, cbOnline, cbOnline.Location);
             		tooltipOnlineIsShown = true;
             	}
-            	else {
+            }
+            else if (tooltipOnlineIsShown) {
             		ttVerbose.Hide(cbOnline);
             		tooltipOnlineIsShown = false;
-            	}
             }
         }
 		

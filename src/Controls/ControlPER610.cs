@@ -132,7 +132,7 @@ namespace PEX2.Controls
         public override void reloadUnit()
         {
             System.Console.WriteLine("Reloading unit");
-            topDefault.updwnBank.ValueChanged -= deviceAddress_Validated;
+            topDefault.updwnDeviceAddress.ValueChanged -= deviceAddress_Validated;
             
             topDefault.loadUnit(unit);
             topDefault.setConnected(unitPer610.Connected);
@@ -160,7 +160,7 @@ namespace PEX2.Controls
             gridColChannel.ReadOnly = true;
             gridColChannel.DefaultCellStyle = gray;
 
-            topDefault.updwnBank.ValueChanged += deviceAddress_Validated;
+            topDefault.updwnDeviceAddress.ValueChanged += deviceAddress_Validated;
         }
 
         private void fillGrid()

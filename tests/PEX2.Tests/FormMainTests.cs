@@ -286,14 +286,18 @@ namespace PEX2.Tests
         public void ArchiveProjectIsListedAndOpensFromItsContextMenu()
         {
             writeProject("archived", "20001", "20002");
+            string broken = writeProject("broken", "20003");
             scope.settings.enableArchive = true;
             scope.settings.archiveDirectory = dir;
             main = new FormMain();
 
             TreeNode archiveNode = tree.Nodes[1];
             Assert.Same(main.archive, archiveNode.Tag);
-            TreeNode archivedProject = archiveNode.Nodes[0];
-            Assert.Equal("archived", archivedProject.Text);
+            File.Delete(broken);
+            Priv.set(main, "nodeRightClicked", archiveNode.Nodes.Cast<TreeNode>().Single(n => n.Text == "broken"));
+            Priv.click(main, "openProjectFromTree");
+            Assert.NotNull(project); // its file is gone: the open project stays
+            TreeNode archivedProject = archiveNode.Nodes.Cast<TreeNode>().Single(n => n.Text == "archived");
 
             Priv.set(main, "nodeRightClicked", archivedProject);
             Priv.click(main, "openProjectFromTree");
@@ -343,6 +347,36 @@ namespace PEX2.Tests
 
             Assert.Equal(new[] { unit }, hmi.Ports[0].Units);
             Assert.DoesNotContain(unit, project.projectUnits);
+
+            TreeNode projectNode = tree.Nodes[0]; // an HMI dropped onto the project changes nothing
+            at = tree.PointToScreen(new System.Drawing.Point(projectNode.Bounds.X + 2, projectNode.Bounds.Y + 2));
+            Priv.call(main, "treeViewMain_DragDrop", tree, new DragEventArgs(new DataObject(FormMain.findNodeByTag(tree.Nodes, hmi)), 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.Copy));
+            Assert.Equal(new[] { hmi }, project.projectHmiUnits);
+        }
+
+        [Fact]
+        public void NewProjectIsEmptyUnlessTheOpenUnitStays()
+        {
+            scope.settings.saveUnitOnLeave = yesNoAsk.ask;
+            main = new FormMain(writeProject("p", "10001"));
+            main.Show(); // the bus is read again in a thread that reports to the window
+            Priv.call(main, "nodeSelected", tree, new TreeViewEventArgs(unitNode(project.projectUnits[0]), TreeViewAction.ByMouse));
+            Control tab = Priv.get<Panel>(main, "panelUnit").Controls[0];
+            UnitTabTests.Field<Panel>(tab, "panelChannels").Controls.OfType<ControlDimmerChannel>().First().MaxVal = 60;
+
+            Timer answer = Priv.whenShown<Form>(box => box.DialogResult = DialogResult.Cancel, f => f.Modal);
+            Priv.click(main, "menuItemFileNewProject_Click");
+            answer.Stop();
+            Assert.Equal("p", tree.Nodes[0].Text);
+            Assert.Single(project.projectUnits); // the unit stays open, and its project too
+
+            answer = Priv.whenShown<Form>(box => box.DialogResult = DialogResult.No, f => f.Modal);
+            Priv.click(main, "menuItemFileNewProject_Click");
+            answer.Stop();
+            System.Threading.Thread reading = Priv.get<System.Threading.Thread>(main, "busReloading");
+            while (reading.IsAlive) UnitTabTests.Pump(20);
+            Assert.Equal(PEX2.Resources.Default.projectUntitled, tree.Nodes[0].Text);
+            Assert.Empty(project.projectUnits);
         }
 
         [Fact]
@@ -373,6 +407,7 @@ namespace PEX2.Tests
         public void DeleteRemovesADisconnectedUnitAfterConfirmation(DialogResult answer, bool kept)
         {
             main = new FormMain(writeProject("p", "10001", "10002"));
+            Priv.get<ToolStripMenuItem>(main, "deleteUnitToolStripMenuItem").PerformClick(); // nothing selected at the start: nothing to delete
             UnitAbstract unit = project.projectUnits[0];
             Priv.set(main, "nodeRightClicked", unitNode(unit));
             Timer timer = Priv.whenShown<Form>(box => box.DialogResult = answer, f => f.Modal);

@@ -96,8 +96,12 @@ namespace PEX2.Tests
             c.tbIpAddress.Text = "127.0.0.1:4444";
             c.btnAddScreen.PerformClick();
             c.btnAddScreen.PerformClick();
+            c.btnAddScreen.PerformClick();
             c.btnAddScene.PerformClick();
-            c.cbBootScreen.SelectedIndex = 1;
+            c.cbBootScreen.SelectedIndex = 2;
+            c.tvHmi.SelectedNode = c.tvHmi.Nodes[1]; // after the port
+            c.btnRemove.PerformClick(); // a screen before the boot screen: the boot screen stays Screen 3
+            Assert.Equal(1, c.cbBootScreen.SelectedIndex);
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -111,11 +115,17 @@ namespace PEX2.Tests
             c.btnAddListeners.PerformClick();
             c.btnSave.PerformClick();
             Assert.True(treeUpdates >= 4);
+            c.tvHmi.SelectedNode = c.tvHmi.Nodes[1];
+            c.tbScreenLabel.Text = "Entrance";
+            Assert.True(c.wasChanged()); // the screen's label alone
+            c.btnSave.PerformClick();
             Assert.True(project.saveProject());
 
             Hmi read = Project.loadProject(false, path, new StatusBarLine(), null).projectHmiUnits[0];
             Assert.Equal(new object[] { "Hall", "127.0.0.1:4444", 1 }, new object[] { read.Label, read.IpAddress, read.BootScreen });
             Assert.Equal(new[] { "127.0.0.1:4445" }, read.Listeners);
+            Assert.Equal(new[] { "Entrance", "Screen 3" }, read.Screens.Select(x => x.Label));
+            Assert.Equal(new[] { 0, 1 }, read.Screens.Select(x => x.Order));
             Assert.Equal(new[] { 0, 1 }, read.Screens.Select(x => x.Scenes.Count));
         }
 
@@ -127,7 +137,7 @@ namespace PEX2.Tests
             ControlScene c = shown(new ControlScene());
             c.units.Add(unit);
             c.loadUnit(scene);
-            DateTime monday = new DateTime(2024, 1, 1, 7, 0, 0), tuesday = monday.AddDays(1);
+            DateTime monday = new DateTime(2024, 1, 1, 7, 0, 0), tuesday = monday.AddDays(1).AddHours(12);
 
             find<RadioButton>(c, "rbTimerRepeatDay").Checked = true;
             foreach (DateTime t in new[] { monday, tuesday })
@@ -137,6 +147,7 @@ namespace PEX2.Tests
             }
             find<ListBox>(c, "lbTimeset").SelectedIndex = 0;
             find<Button>(c, "btnRemoveTime").PerformClick();
+            Assert.Equal(tuesday.ToString("ddd") + " 19:00:00", find<ListBox>(c, "lbTimeset").Items[0]);
             foreach (int ch in new[] { 1, 0 })
             {
                 find<ComboBox>(c, "cbChannel").SelectedIndex = ch;
@@ -188,6 +199,24 @@ namespace PEX2.Tests
             Assert.Empty(hmi.Ports);
             Assert.Equal(2, project.projectUnits.Count);
             Assert.Empty(c.tvHmi.Nodes);
+        }
+
+        [Fact]
+        public void DeletedHmiGivesTheUnitsOfItsPortsAndSubPortsBackToTheProject()
+        {
+            Project project = projectWithTwoUnits();
+            Hmi hmi = Hmi.CreateNew(project);
+            HmiPort sub = new HmiPort();
+            sub.Units.Add(hmi.Ports[0].Units[1]);
+            hmi.Ports[0].Units.RemoveAt(1);
+            hmi.Ports[0].Ports.Add(sub);
+
+            Timer answer = Priv.whenShown<Form>(box => box.DialogResult = DialogResult.Yes, f => f.Modal);
+            project.deleteItem(hmi, () => { });
+            answer.Stop();
+
+            Assert.Empty(project.projectHmiUnits);
+            Assert.Equal(2, project.projectUnits.Count);
         }
 
         [Fact]

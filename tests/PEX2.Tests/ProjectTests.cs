@@ -45,12 +45,12 @@ namespace PEX2.Tests
 </ProjectUnits></Project>";
 
         [Theory]
-        [InlineData(".zar")]
+        [InlineData(".ZAR")] // as the file filter takes it
         [InlineData(".pex")]
         public void LoadProjectReadsUnitsOfPexAndZarFiles(string extension)
         {
             string path = Path.Combine(tempDir(), "house" + extension);
-            File.WriteAllText(path, extension == ".zar" ? Zar : Pex);
+            File.WriteAllText(path, extension == ".ZAR" ? Zar : Pex);
 
             Project project = Project.loadProject(true, path, new StatusBarLine(), null);
 
@@ -83,7 +83,7 @@ namespace PEX2.Tests
             Assert.Equal(new[] { 3, 4, 21 }, pef.getAddresses().Take(3));
             Assert.Equal(17, pef.unitPEF150Channel[2].Address);
 
-            if (extension == ".zar")
+            if (extension == ".ZAR")
                 Assert.Equal(String.Format(Default.ProjectLineNotRecognized1, "99999PEW200") + Environment.NewLine, project.errorMessage);
             else
                 Assert.Null(project.errorMessage);
@@ -105,6 +105,11 @@ namespace PEX2.Tests
             scene.Channels.Add(new SceneChannel { Channel = ped.ChannelsDimmer[1], Value = 80 });
             hmi.Screens.Add(new HmiScreen { Label = "Ground floor", Scenes = { scene } });
 
+            project.Path = Path.Combine(dir, "missing", "new.pex");
+            project.projectChanged = true;
+            Timer answer = Priv.whenShown<Form>(box => box.DialogResult = DialogResult.Yes, f => f.Modal);
+            Assert.False(project.close()); // saved on closing, and the save failed: the project stays open
+            answer.Stop();
             project.Path = Path.Combine(dir, "new.pex");
             Assert.True(project.saveProject());
             Project loaded = Project.loadProject(true, project.Path, new StatusBarLine(), null);

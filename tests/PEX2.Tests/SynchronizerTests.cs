@@ -41,7 +41,7 @@ namespace PEX2.Tests
             project.projectUnits.Add(projectUnit);
             project.projectUnits.Add(dimmer("10002", 50, false));
             UnitPED busUnit = dimmer("10001", 95, true);
-            List<UnitAbstract> bus = new List<UnitAbstract> { busUnit, dimmer("10003", 40, true) };
+            List<UnitAbstract> bus = new List<UnitAbstract> { busUnit, dimmer("10003", 40, true), dimmer("10001", 30, true) }; // two with the project unit's id: it pairs once
 
             Priv.whenShown<FormBusSynchronizer>(f =>
             {
@@ -51,7 +51,7 @@ namespace PEX2.Tests
             });
             project.updateConnected(bus);
 
-            Assert.Equal(new[] { "10001", "10002", "10003" }, project.projectUnits.ConvertAll(u => u.Id));
+            Assert.Equal(new[] { "10001", "10002", "10003", "10001" }, project.projectUnits.ConvertAll(u => u.Id));
             UnitPED paired = (UnitPED)project.projectUnits[0];
             Assert.Same(keepProject ? projectUnit : busUnit, paired);
             Assert.Equal(keepProject ? 60 : 95, paired.ChannelsDimmer[0].maxVal);
@@ -103,6 +103,7 @@ namespace PEX2.Tests
 
                     Timer confirm = null;
                     object[] checkedBoxes = null;
+                    DialogResult afterCancel = DialogResult.OK;
                     Priv.whenShown<FormBusSynchronizer>(f =>
                     {
                         DataGridView grid = Priv.get<DataGridView>(f, "gridUnits");
@@ -110,13 +111,17 @@ namespace PEX2.Tests
                         UnitTabTests.ClickCell(grid, 1, "gridColExportToBus");
                         checkedBoxes = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>()
                             .Where(c => c.EditedFormattedValue is bool && (bool)c.EditedFormattedValue).Select(c => c.OwningColumn.Name))).ToArray();
+                        Button execute = Priv.get<Button>(f, "btnExecute");
+                        confirm = Priv.whenShown<Form>(box => box.DialogResult = DialogResult.Cancel, box => box.Modal && box != f);
+                        execute.PerformClick();
+                        afterCancel = f.DialogResult;
                         confirm = Priv.whenShown<Form>(box => box.DialogResult = DialogResult.OK, box => box.Modal && box != f);
-                        Priv.click(f, "btnExecute_Click");
-                        f.DialogResult = DialogResult.OK;
+                        execute.PerformClick();
                     });
                     project.updateConnected(protocol.connectedUnits);
                     confirm.Stop();
                     Assert.Equal(new[] { "gridColKeepProject", "gridColExportToBus" }, checkedBoxes);
+                    Assert.Equal(DialogResult.None, afterCancel); // the export not confirmed: nothing written, the dialog stays
                     Assert.Same(kept, project.projectUnits[0]);
                     Assert.Contains(projectUnit, project.projectUnits);
                     protocol.readAllUnits();

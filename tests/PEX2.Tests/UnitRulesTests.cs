@@ -24,7 +24,7 @@ namespace PEX2.Tests
         [InlineData(UnitTypeEnum.PED108, 32, 31)]
         [InlineData(UnitTypeEnum.PED202, 32, 15)]
         [InlineData(UnitTypeEnum.PEA208, 32, 15)]
-        [InlineData(UnitTypeEnum.PER610, 96, 96)]
+        [InlineData(UnitTypeEnum.PER610, 96, 15)]
         public void CheckUnitAcceptsChannelAddressesFromOneToTheTypesMaximum(UnitTypeEnum type, int maxAddress, int maxDeviceAddress)
         {
             UnitAbstract unit = newUnit(type);

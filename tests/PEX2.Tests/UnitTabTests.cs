@@ -108,6 +108,9 @@ namespace PEX2.Tests
             Assert.Equal(15, gridPef.RowCount);
             Assert.Equal("Stage", gridPef.Rows[4].Cells["gridColLabel"].Value);
             Assert.Equal(2, Field<Panel>(tabPef, "panelPEDChannels").Controls.OfType<ControlPefChannel>().Count());
+            foreach (UnitPEF150Channel ch in pef.unitPEF150Channel) ch.enabled = false; // no PEF channel in use: its two buttons count
+            Click(tabPef, "bottomDefault", "btnReload");
+            Assert.Equal(15, Field<TopDefault>(tabPef, "topDefault").updwnDeviceAddress.Maximum);
 
             UnitPED ped = NewPed202();
             ped.ChannelsDimmer[1].maxVal = 70;
@@ -226,6 +229,7 @@ namespace PEX2.Tests
         public void ReloadDropsEdits()
         {
             UnitPER610 per = NewPer610();
+            per.ChannelsPer610[0].Address = 9;
             ControlPER610 tab = Show(new ControlPER610(new StatusBarLine()));
             tab.loadAndSelectUnit(per);
             DataGridView grid = Field<DataGridView>(tab, "grid");
@@ -237,6 +241,8 @@ namespace PEX2.Tests
             Assert.Equal(string.Empty, grid.Rows[0].Cells["gridColLabel"].Value ?? string.Empty);
             Assert.Equal(0, Field<TopDefault>(tab, "topDefault").Bank);
             Assert.Equal(0, per.Bank);
+            Field<TopDefault>(tab, "topDefault").updwnBank.Value = 2; // the bank leaves the addresses typed
+            Assert.Equal("9", grid.Rows[0].Cells["gridColAddress"].Value.ToString());
         }
 
         [Theory]

@@ -295,7 +295,7 @@ namespace PEX2.Classes {
             try
             {
                 Project project;
-                if (String.Compare(System.IO.Path.GetExtension(path), ".zar") != 0)
+                if (String.Compare(System.IO.Path.GetExtension(path), ".zar", true) != 0)
                 {
                     using (StreamReader reader = File.OpenText(path))
                     {
@@ -807,7 +807,7 @@ namespace PEX2.Classes {
                     foreach (Hmi hmi in projectHmiUnits) hmi.beforeSerialization();
                     using (StreamWriter writer = File.CreateText(Path))
                     {
-                        XmlSerializer xmlSerializer = new XmlSerializer(this.GetType(), Project.serializableUnits());
+                        XmlSerializer xmlSerializer = Project.getXmlSerializer();
                         xmlSerializer.Serialize(writer, this);
                         writer.Flush();
                         writer.Close();
@@ -820,6 +820,12 @@ namespace PEX2.Classes {
                 {
                     ExceptionHandler.handleThis(ex);
                     statusBar.addStatusMessage(Exceptions.ErrorWritingXml1, ex.Message, statusMessageType.Error);
+                    return false;
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                {
+                    ExceptionHandler.handleThis(ex);
+                    statusBar.addStatusMessage(Exceptions.ErrorSaving, ex.Message, statusMessageType.Error);
                     return false;
                 }
                 finally
@@ -1043,7 +1049,7 @@ namespace PEX2.Classes {
         {
             if (projectChanged == false) return true;
             DialogResult res = MessageBox.Show(Default.ProjectModifiedSaveChanges, Default.ProjectClosing, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-            if (res == DialogResult.Yes) { saveProject(); return true; }
+            if (res == DialogResult.Yes) return saveProject();
             else if (res == DialogResult.No) return true;
             else return false;
         }

@@ -260,6 +260,7 @@ namespace PEX2.Classes
             if (!PortConnected || transport == null) throw new InvalidOperationException(Exceptions.portNotConnected);
             lock (busLock)
             {
+                if (transport == null) throw new InvalidOperationException(Exceptions.portNotConnected);
                 List<string> answer = new List<string>();
                 transport.discard();
                 onMonitorCommand(">> " + line);

@@ -74,8 +74,12 @@ namespace PEX2.Controls
 
         public override bool wasChanged()
         {
+            HmiScreen screen = selected as HmiScreen;
+            HmiStyle style = screen == null ? null : screen.Style ?? new HmiStyle();
             return hmi != null && (tbLabel.Text != hmi.Label || tbIpAddress.Text != hmi.IpAddress ||
-                Math.Max(0, cbBootScreen.SelectedIndex) != hmi.BootScreen);
+                Math.Max(0, cbBootScreen.SelectedIndex) != hmi.BootScreen ||
+                screen != null && (tbScreenLabel.Text != screen.Label || cpForeground.selectedColor.ToArgb() != style.ForegroundColor.ToArgb() ||
+                    cpBackground.selectedColor.ToArgb() != style.BackgroundColor.ToArgb() || cpText.selectedColor.ToArgb() != style.TextColor.ToArgb()));
         }
 
         private object selected
@@ -194,8 +198,23 @@ namespace PEX2.Controls
             TreeNode node = tvHmi.SelectedNode;
             if (node == null) return;
             if (node.Tag is HmiPort) hmi.deletePortRecur((HmiPort)node.Tag, project);
-            else if (node.Tag is HmiScreen) hmi.Screens.Remove((HmiScreen)node.Tag);
-            else if (node.Tag is HmiScene) ((HmiScreen)node.Parent.Tag).Scenes.Remove((HmiScene)node.Tag);
+            else if (node.Tag is HmiScreen)
+            {
+                int index = hmi.Screens.IndexOf((HmiScreen)node.Tag);
+                hmi.Screens.Remove((HmiScreen)node.Tag);
+                for (int i = 0; i < hmi.Screens.Count; i++) hmi.Screens[i].Order = i;
+                // the boot screen stays the same screen; when it is removed, none is chosen
+                if (index < cbBootScreen.SelectedIndex) cbBootScreen.SelectedIndex--;
+                else if (index == cbBootScreen.SelectedIndex) cbBootScreen.SelectedIndex = -1;
+                if (index < hmi.BootScreen) hmi.BootScreen--;
+                else if (index == hmi.BootScreen) hmi.BootScreen = 0;
+            }
+            else if (node.Tag is HmiScene)
+            {
+                HmiScreen screen = (HmiScreen)node.Parent.Tag;
+                screen.Scenes.Remove((HmiScene)node.Tag);
+                for (int i = 0; i < screen.Scenes.Count; i++) screen.Scenes[i].SceneOrder = i;
+            }
             tvHmi.SelectedNode = null;
             updated();
         }

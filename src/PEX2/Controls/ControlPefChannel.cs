@@ -188,7 +188,7 @@ namespace PEX2.Controls
             base.ControlDimmerChannel_MouseMove(sender, e);
             if (cbChangeButtonsAssignment.Enabled || !toolTipPef.Active || isDisabled) return;
 
-            Control childAtPoint = GetChildAtPoint(e.Location);
+            Control childAtPoint = gbChannel.GetChildAtPoint(e.Location);
             if (childAtPoint == null || childAtPoint != cbChangeButtonsAssignment) return;
             if (!tooltipAssignButtonsDisabledShown)
             { // popup must be shown just once

@@ -709,7 +709,7 @@ namespace PEX2.Controls
       // dateTimePicker1
       // 
       this.dateTimePicker1.Anchor = ((AnchorStyles) ((AnchorStyles.Top | AnchorStyles.Right)));
-      this.dateTimePicker1.CustomFormat = "ddd hh:mm:ss";
+      this.dateTimePicker1.CustomFormat = "ddd HH:mm:ss";
       this.dateTimePicker1.Format = DateTimePickerFormat.Custom;
       this.dateTimePicker1.Location = new Point(304, 66);
       this.dateTimePicker1.Name = "dateTimePicker1";

@@ -152,8 +152,6 @@ namespace PEX2.Forms
         private void gridListUnits_SelectionChanged(object sender, EventArgs e)
         {
             DataGridView selectedGrid = (DataGridView)sender;
-			gridAddressRelays.SelectionChanged -= gridAddress_SelectionChanged;
-			gridAddressDimmers.SelectionChanged -= gridAddress_SelectionChanged;
 
             DataGridViewRow row = selectedGrid.CurrentRow;
 
@@ -162,6 +160,8 @@ namespace PEX2.Forms
 
             if (row.Cells["gridColType"].Value == null)
                 return;
+			gridAddressRelays.SelectionChanged -= gridAddress_SelectionChanged;
+			gridAddressDimmers.SelectionChanged -= gridAddress_SelectionChanged;
 			selectAddressBox(row.Cells["gridColType"].Value.ToString() == DigitalType
                 , int.Parse(row.Cells["gridColBank"].Value.ToString())
                 , int.Parse(row.Cells["gridColAddress"].Value.ToString()));

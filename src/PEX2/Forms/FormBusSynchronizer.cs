@@ -151,7 +151,7 @@ namespace PEX2.Forms
                     foreach (UnitAbstract project in projectUnits) // bus and project units have the same id -> syncronized
                         if (bus.Id == project.Id)
                         {
-                            if (connectedUnitsSync.Contains(project)) // if unit is already paired with another one -> break
+                            if (projectUnitsSync.Contains(project)) // if unit is already paired with another one -> break
                                 break;
                             connectedUnitsSync.Add(bus); // add the pair
                             projectUnitsSync.Add(project);
@@ -319,6 +319,7 @@ namespace PEX2.Forms
         private void gridUnits_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             gridUnits.CancelEdit();
+            if (e.RowIndex < 0) return; // a header
             showFormCompareUnits(e.RowIndex);
         }
 
@@ -490,7 +491,10 @@ namespace PEX2.Forms
                     if ((bool)gridUnits.Rows[i].Cells["gridColExportToBus"].Value)
                     {
                         if (!dialogConfirmed && MessageBox.Show(Default.ConfirmationOverwriteBusAll, Default.Confirmation, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) //Přejete si přepsat jednotky na sběrnici, které nejsou v projektu? Tato akce může negativně ovlivnit fungování stávajících uživatelů sítě.
-                            break;
+                        {
+                            DialogResult = DialogResult.None; // nothing written: the dialog stays open
+                            return;
+                        }
                         dialogConfirmed = true;
                         connectedUnitsSync[i].Protocol.writeUnit(projectUnitsSync[i]);
                     }

@@ -196,7 +196,9 @@ namespace PEX2
             else
             {
                 //Run with default project
+                Project old = project;
                 openProject(null);
+                if (project == old) return; //the old project stays open
                 project.projectUnits.Clear();
                 reloadBus();
             }
@@ -282,6 +284,7 @@ namespace PEX2
                     {
                         // project string exists
                         Project ret = Project.loadProject(true, path, statusBar, null);
+                        if (ret == null) return;
                         project = ret;
                     }
                 }
@@ -411,7 +414,7 @@ namespace PEX2
             protocol.deselectUnit();
             this.Cursor = Cursors.WaitCursor;
 
-            if (value == null) return; //no tab is selected
+            if (value == null) { this.Cursor = Cursors.Default; return; } //no tab is selected
 
             try
             {
@@ -1343,9 +1346,10 @@ namespace PEX2
             frm.valueStr = ((UnitAbstract)unit).Id;
             frm.setMaxInputLength(5);
             frm.ShowDialog();
-            if (frm.DialogResult != DialogResult.OK) return false;
+            if (frm.DialogResult != DialogResult.OK) { frm.Dispose(); return false; }
 
             String idString = frm.valueStr;
+            frm.Dispose();
             if (idString == null) return false;
             int idInt;
 
@@ -1412,7 +1416,7 @@ namespace PEX2
                )
             {
                 TreeNode tn = (TreeNode)e.Data.GetData(typeof(TreeNode));
-                project.pasteUnit(selectTabAndReloadTree, (UnitAbstract)tn.Tag);
+                if (tn != null && tn.Tag is UnitAbstract) project.pasteUnit(selectTabAndReloadTree, (UnitAbstract)tn.Tag);
             }
 
             else if (nod.Tag as Hmi != null)
@@ -1742,6 +1746,7 @@ namespace PEX2
         /// <param name="e"></param>
         private void deleteUnitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (treeViewMain.SelectedNode == null) return;
             DeleteSelectedItemInTree(treeViewMain.SelectedNode.Tag);
         }
 
@@ -2121,6 +2126,7 @@ namespace PEX2
             FormExportHmi frm = new FormExportHmi();
             frm.loadHmi(project);
             frm.ShowDialog();
+            frm.Dispose();
             loadTreeList();
         }
 

@@ -96,6 +96,7 @@ namespace PEX2.Classes
             finally
             {
                 ExceptionHandler.handleThis("Archive directory selected ok, path:\"" + fbd.SelectedPath + "\"", statusMessageType.SilentWarning);            
+                fbd.Dispose();
             }
         }
         /// <summary>
@@ -107,12 +108,16 @@ namespace PEX2.Classes
         {
             // archive disabled?
             if (!Settings.GetSettings().enableArchive)
+            {
+                statusBar.hideProgress();
                 return;
+            }
 
             statusBar.setProgress(true);
             projects.Clear();
             if (archiveDir == null)
             {
+                statusBar.hideProgress();
                 return;
             }
             

@@ -123,6 +123,7 @@ namespace PEX2.Controls
 			}
 			else //shouldn't the grid only correspond to what we got in the unit so if it's not required it's not true?
 			{
+				result = NumPedChannels;
 				foreach (UnitPEF150Channel channel in channelsPEF)
 				{
 					if (channel.enabled) result += 1;
@@ -231,7 +232,7 @@ namespace PEX2.Controls
 		{
 			topDefault.disable(disable);
 			bottomDefault.disable(disable);
-			this.gridColAddress.ReadOnly = (settings.addressType == addressType.Cue);
+			this.gridColAddress.ReadOnly = disable || (settings.addressType == addressType.Cue);
 			this.gridColEnabled.ReadOnly = disable;
 			this.gridColLabel.ReadOnly = disable;
 			foreach (ControlDimmerChannel pCdim in this.panelPEDChannels.Controls.OfType<ControlDimmerChannel>())
@@ -259,6 +260,7 @@ namespace PEX2.Controls
 
 		private void btnSave_Click(object sender, EventArgs e)
 		{
+			if (!editsValid()) return; //a flagged cell is not saved
 			saveUnit();
 			uploadUnit(unitPef150);
 			reloadUnit();

@@ -128,12 +128,12 @@ namespace PEX2.Classes.Units
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is Ballast && this == (Ballast)obj;
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return shortAddress.GetHashCode();
         }
 
         #endregion

@@ -288,7 +288,7 @@ namespace PEX2.Classes
                 case (UnitTypeEnum.PEF200):
                     return 15;
                 case (UnitTypeEnum.PER610):
-                    return 96;
+                    return 15;
                 default:
                     throw new NotSupportedException(string.Format(Exceptions.ProgramError1,
                         @"Wrong device address inicialization! \n Bad unitType (" + unitType +

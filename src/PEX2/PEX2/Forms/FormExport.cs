@@ -51,6 +51,7 @@ namespace PEX2.Forms
             else if (rbtnXLS.Checked)
                 exportPath = Path.ChangeExtension(exportPath, "xls");
             tbPath.Text = exportPath;
+            askForOverwrite = true; //another file than the one chosen
         }
 
         //change exportPath button click
@@ -121,53 +122,59 @@ namespace PEX2.Forms
         private void writeCsv()
         {
             StreamWriter streamWriter = new StreamWriter(exportPath,false,System.Text.Encoding.Unicode);
-            streamWriter.WriteLine(Resources.Default.ExportExportHeader);
-            foreach (UnitAbstract unit in project.projectUnits)
+            try
             {
-                foreach (IChannel ch in unit.Channels)
+                streamWriter.WriteLine(Resources.Default.ExportExportHeader);
+                foreach (UnitAbstract unit in project.projectUnits)
                 {
-                    streamWriter.Write(unit.UnitType.ToString() + ";");
-                    streamWriter.Write(unit.Id + ";");
-                    streamWriter.Write(unit.Bank + ";");
-                    streamWriter.Write(unit.DeviceAddress + ";");
-                    streamWriter.Write(ch.ChannelNum + 1 + ";");
-                    streamWriter.Write(ch.Address + ";");
-                    streamWriter.Write(ch.Function() + ";");
-                    if (ch is DimmerChannel)
+                    foreach (IChannel ch in unit.Channels)
                     {
-                        DimmerChannel dimmerChannel = (DimmerChannel)(IChannel)ch;
-                        streamWriter.Write(";");
-                        streamWriter.Write(dimmerChannel.shortFade + ";");
-                        streamWriter.Write(dimmerChannel.longFade + ";");
-                        streamWriter.Write(dimmerChannel.minVal + ";");
-                        streamWriter.Write(dimmerChannel.interVal + ";");
-                        streamWriter.Write(dimmerChannel.maxVal + ";");
+                        streamWriter.Write(unit.UnitType.ToString() + ";");
+                        streamWriter.Write(unit.Id + ";");
+                        streamWriter.Write(unit.Bank + ";");
+                        streamWriter.Write(unit.DeviceAddress + ";");
+                        streamWriter.Write(ch.ChannelNum + 1 + ";");
+                        streamWriter.Write(ch.Address + ";");
+                        streamWriter.Write(ch.Function() + ";");
+                        if (ch is DimmerChannel)
+                        {
+                            DimmerChannel dimmerChannel = (DimmerChannel)(IChannel)ch;
+                            streamWriter.Write(";");
+                            streamWriter.Write(dimmerChannel.shortFade + ";");
+                            streamWriter.Write(dimmerChannel.longFade + ";");
+                            streamWriter.Write(dimmerChannel.minVal + ";");
+                            streamWriter.Write(dimmerChannel.interVal + ";");
+                            streamWriter.Write(dimmerChannel.maxVal + ";");
+                        }
+                        else if (ch is UnitPER610Channel)
+                        {
+                            UnitPER610Channel static1Channel = (UnitPER610Channel)(IChannel)ch;
+                            streamWriter.Write(static1Channel.channelPair + ";");
+                            streamWriter.Write(static1Channel.timeToString + ";");
+                            streamWriter.Write(";");
+                            streamWriter.Write(";");
+                            streamWriter.Write(";");
+                            streamWriter.Write(";");
+                        }
+                        else
+                        {
+                            streamWriter.Write(";");
+                            streamWriter.Write(";");
+                            streamWriter.Write(";");
+                            streamWriter.Write(";");
+                            streamWriter.Write(";");
+                            streamWriter.Write(";");
+                        }
+                        streamWriter.Write(ch.Name + ";");
+                        streamWriter.WriteLine();
                     }
-                    else if (ch is UnitPER610Channel)
-                    {
-                        UnitPER610Channel static1Channel = (UnitPER610Channel)(IChannel)ch;
-                        streamWriter.Write(static1Channel.channelPair + ";");
-                        streamWriter.Write(static1Channel.timeToString + ";");
-                        streamWriter.Write(";");
-                        streamWriter.Write(";");
-                        streamWriter.Write(";");
-                        streamWriter.Write(";");
-                    }
-                    else
-                    {
-                        streamWriter.Write(";");
-                        streamWriter.Write(";");
-                        streamWriter.Write(";");
-                        streamWriter.Write(";");
-                        streamWriter.Write(";");
-                        streamWriter.Write(";");
-                    }
-                    streamWriter.Write(ch.Name + ";");
-                    streamWriter.WriteLine();
+                    streamWriter.WriteLine("; ; ; ; ; ; ; ; ; ; ; ; ; ;");	//end of unit
                 }
-                streamWriter.WriteLine("; ; ; ; ; ; ; ; ; ; ; ; ; ;");	//end of unit
             }
-            streamWriter.Close();
+            finally
+            {
+                streamWriter.Close();
+            }
         }
 
         private void btnHelp_Click(object sender, EventArgs e)
