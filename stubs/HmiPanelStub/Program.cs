@@ -1,8 +1,8 @@
 // A stand-in for the HMI panel: it takes the configuration that PEX2 sends to an HMI (Hmi.ExportToIp).
 // Usage: mono HmiPanelStub.exe <port> <output file>
 // Listens on 127.0.0.1:<port>. Each connection brings one HmiConfigMessage, the XML document that
-// Hmi.ExportToIp serializes onto the socket; PEX2 does not close the connection after it, so the message
-// ends with its root's end tag </HmiMessage> (or when the peer closes). The message is written, as received,
+// Hmi.ExportToIp serializes onto the socket; the message ends with its root's end tag </HmiMessage>,
+// or when the peer closes the connection, as PEX2 does after it. The message is written, as received,
 // to <output file> (replacing an older one), and a line "received <bytes> bytes" is printed.
 using System;
 using System.IO;

@@ -103,25 +103,29 @@ namespace PEX2.Tests
 
                     Timer confirm = null;
                     object[] checkedBoxes = null;
-                    DialogResult afterCancel = DialogResult.OK;
+                    bool closedOnCancel = false;
                     Priv.whenShown<FormBusSynchronizer>(f =>
                     {
                         DataGridView grid = Priv.get<DataGridView>(f, "gridUnits");
-                        UnitTabTests.ClickCell(grid, 0, "gridColKeepProject");
-                        UnitTabTests.ClickCell(grid, 1, "gridColExportToBus");
+                        UnitTabTests.ClickCell(grid, -1, "gridColType"); // a header click sorts nothing: row i stays pair i
+                        Func<string, int> rowOf = id => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["gridColId"].Value == id).Index;
+                        UnitTabTests.ClickCell(grid, rowOf(BusStandIn.Per610Id), "gridColKeepProject");
+                        UnitTabTests.ClickCell(grid, rowOf(BusStandIn.Ped202Id), "gridColExportToBus");
                         checkedBoxes = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>()
                             .Where(c => c.EditedFormattedValue is bool && (bool)c.EditedFormattedValue).Select(c => c.OwningColumn.Name))).ToArray();
                         Button execute = Priv.get<Button>(f, "btnExecute");
+                        bool closing = false;
+                        f.FormClosing += (s, e) => closing = true;
                         confirm = Priv.whenShown<Form>(box => box.DialogResult = DialogResult.Cancel, box => box.Modal && box != f);
                         execute.PerformClick();
-                        afterCancel = f.DialogResult;
+                        closedOnCancel = closing;
                         confirm = Priv.whenShown<Form>(box => box.DialogResult = DialogResult.OK, box => box.Modal && box != f);
                         execute.PerformClick();
                     });
                     project.updateConnected(protocol.connectedUnits);
                     confirm.Stop();
                     Assert.Equal(new[] { "gridColKeepProject", "gridColExportToBus" }, checkedBoxes);
-                    Assert.Equal(DialogResult.None, afterCancel); // the export not confirmed: nothing written, the dialog stays
+                    Assert.False(closedOnCancel); // the export not confirmed: nothing written, the dialog stays
                     Assert.Same(kept, project.projectUnits[0]);
                     Assert.Contains(projectUnit, project.projectUnits);
                     protocol.readAllUnits();

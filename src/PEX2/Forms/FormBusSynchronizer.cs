@@ -382,6 +382,7 @@ namespace PEX2.Forms
         private void fillGrid()
         {
             gridUnits.Rows.Clear();
+            foreach (DataGridViewColumn column in gridUnits.Columns) column.SortMode = DataGridViewColumnSortMode.NotSortable; // row i stands for pair i
 
             for (int i = 0; i < connectedUnitsSync.Count; i++)
             {
@@ -491,15 +492,13 @@ namespace PEX2.Forms
                     if ((bool)gridUnits.Rows[i].Cells["gridColExportToBus"].Value)
                     {
                         if (!dialogConfirmed && MessageBox.Show(Default.ConfirmationOverwriteBusAll, Default.Confirmation, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) //Přejete si přepsat jednotky na sběrnici, které nejsou v projektu? Tato akce může negativně ovlivnit fungování stávajících uživatelů sítě.
-                        {
-                            DialogResult = DialogResult.None; // nothing written: the dialog stays open
-                            return;
-                        }
+                            return; // nothing written: the dialog stays open
                         dialogConfirmed = true;
                         connectedUnitsSync[i].Protocol.writeUnit(projectUnitsSync[i]);
                     }
                 }
                 resultSet = getAllUnits(false);
+                DialogResult = DialogResult.OK;
             }
             finally
             {
@@ -624,7 +623,7 @@ namespace PEX2.Forms
             // btnExecute
             // 
             resources.ApplyResources(this.btnExecute, "btnExecute");
-            this.btnExecute.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnExecute.DialogResult = System.Windows.Forms.DialogResult.None; // executeSynchronization closes the dialog when done
             this.btnExecute.Name = "btnExecute";
             this.ttVerbose.SetToolTip(this.btnExecute, resources.GetString("btnExecute.ToolTip"));
             this.btnExecute.UseVisualStyleBackColor = true;
