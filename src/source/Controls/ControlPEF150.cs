@@ -61,6 +61,23 @@ namespace PEX2.Controls
 			}
 		}
 
+		/// <summary>
+		/// The buttons' short fades must be numbers (a mistyped one is kept as typed)
+		/// </summary>
+		protected override bool editsValid()
+		{
+			try
+			{
+				foreach (ControlDimmerChannel pedChannel in this.panelPEDChannels.Controls.OfType<ControlDimmerChannel>()) pedChannel.ShortFade.ToString();
+			}
+			catch (FormatException)
+			{
+				report(Exceptions.ErrorSaving, Default.InvalidValue, statusMessageType.Warning);
+				return false;
+			}
+			return base.editsValid();
+		}
+
 		public override void loadUnit(UnitAbstract unit)
 		{
 			if (unit==null)
