@@ -116,9 +116,11 @@ namespace PEX2.Tests
             c.btnSave.PerformClick();
             Assert.True(treeUpdates >= 4);
             c.tvHmi.SelectedNode = c.tvHmi.Nodes[1];
-            c.tbScreenLabel.Text = "Entrance";
-            Assert.True(c.wasChanged()); // the screen's label alone
-            c.btnSave.PerformClick();
+            c.tbScreenLabel.Text = "Entrance"; // the screen's label alone: leaving the HMI saves it, as the settings say
+            Settings settings = Settings.GetSettings();
+            yesNoAsk leave = settings.saveUnitOnLeave;
+            settings.saveUnitOnLeave = yesNoAsk.yes;
+            try { Assert.True(c.closingUnit()); } finally { settings.saveUnitOnLeave = leave; }
             Assert.True(project.saveProject());
 
             Hmi read = Project.loadProject(false, path, new StatusBarLine(), null).projectHmiUnits[0];

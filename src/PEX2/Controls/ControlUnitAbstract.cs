@@ -91,7 +91,7 @@ namespace PEX2.Controls
         /// <returns>false to stay on the unit</returns>
         public bool closingUnit()
         {
-            if (unit == null || !wasChanged()) return true;
+            if (!wasChanged()) return true; // the HMI tab has no unit, and asks too
             yesNoAsk answer = settings.saveUnitOnLeave;
             if (answer == yesNoAsk.ask)
             {
