@@ -189,15 +189,15 @@ namespace PEX2.Controls
             if (cbChangeButtonsAssignment.Enabled || !toolTipPef.Active || isDisabled) return;
 
             Control childAtPoint = gbChannel.GetChildAtPoint(e.Location);
-            if (childAtPoint == null || childAtPoint != cbChangeButtonsAssignment) return;
-            if (!tooltipAssignButtonsDisabledShown)
+            if (childAtPoint == null) return;
+            if (childAtPoint == cbChangeButtonsAssignment && !tooltipAssignButtonsDisabledShown)
             { // popup must be shown just once
                 toolTipPef.Show(Default.ttAssignButtonDisabled,
                     cbChangeButtonsAssignment, cbChangeButtonsAssignment.Location);
                 tooltipAssignButtonsDisabledShown = true;
             }
-            else
-            {
+            else if (childAtPoint != cbChangeButtonsAssignment && tooltipAssignButtonsDisabledShown)
+            { // hidden when the mouse leaves the box
                 toolTipPef.Hide(cbChangeButtonsAssignment);
                 tooltipAssignButtonsDisabledShown = false;
             }
