@@ -281,13 +281,8 @@ namespace PEX2.Classes.Units
         /// <param name="project">Project where the units will be moved</param>
         internal void deleteAllPorts(Project project)
         {
-            foreach (HmiPort port in Ports)
-            {
-                if (port.Units.Count > 0)
-                    project.projectUnits.AddRange(port.Units);
-                foreach (HmiPort subPort in port.Ports.ToArray()) deletePortRecur(subPort, project);
-            }
-            Ports.Clear();
+            foreach (HmiPort port in Ports.ToArray())
+                deletePortRecur(port, project);
         }
         internal void deletePortRecur(HmiPort toBeDeleted, Project project)
         {

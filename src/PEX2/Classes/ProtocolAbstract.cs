@@ -257,10 +257,9 @@ namespace PEX2.Classes
         /// <exception cref="TimeoutException">No complete answer within Settings.comPortReadTimeout ms</exception>
         public List<string> sendCommand(string line)
         {
-            if (!PortConnected || transport == null) throw new InvalidOperationException(Exceptions.portNotConnected);
             lock (busLock)
             {
-                if (transport == null) throw new InvalidOperationException(Exceptions.portNotConnected);
+                if (!PortConnected || transport == null) throw new InvalidOperationException(Exceptions.portNotConnected);
                 List<string> answer = new List<string>();
                 transport.discard();
                 onMonitorCommand(">> " + line);

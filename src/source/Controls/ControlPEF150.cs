@@ -68,7 +68,7 @@ namespace PEX2.Controls
 		{
 			try
 			{
-				foreach (ControlDimmerChannel pedChannel in this.panelPEDChannels.Controls.OfType<ControlDimmerChannel>()) pedChannel.ShortFade.ToString();
+				foreach (ControlDimmerChannel pedChannel in this.panelPEDChannels.Controls.OfType<ControlDimmerChannel>()) _ = pedChannel.ShortFade;
 			}
 			catch (FormatException)
 			{
