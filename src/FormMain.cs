@@ -1244,7 +1244,7 @@ namespace PEX2
             if (nodeRightClicked != null && unitClipboard != null &&
                 nodeRightClicked.Tag.GetType() == unitClipboard.GetType())
             {
-                ((UnitAbstract)nodeRightClicked.Tag).copyTo(unitClipboard);
+                ((UnitAbstract)nodeRightClicked.Tag).copyFrom(unitClipboard);
                 selectTabAndNode(nodeRightClicked.Tag);
                 statusBar.addStatusMessage(String.Format(Resources.Default.UnitPastedOverwrite2,
                                                          ((UnitAbstract)nodeRightClicked.Tag).Id,

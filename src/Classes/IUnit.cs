@@ -16,7 +16,7 @@ namespace PEX2.Classes
         bool NewUnit { get; set; }
         decimal getFirmwareDec();
         int[] getAddresses();
-        void copyTo(UnitAbstract source);
+        void copyFrom(UnitAbstract source);
         string[] getChannels();
     }
 }

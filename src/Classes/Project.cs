@@ -967,7 +967,7 @@ namespace PEX2.Classes {
                 unit.NewUnit = true;
                 res = true;
             }
-            unit.copyTo(unitCopy);
+            unit.copyFrom(unitCopy);
 
             projectChanged = true;
             selectTab(unit); //SWAP TO THE unit.Id OF THIS UNIT

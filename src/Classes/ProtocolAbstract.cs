@@ -239,7 +239,7 @@ namespace PEX2.Classes
                     ((UnitPEF150)read).ballasts = ((UnitPEF150)unit).ballasts;
                     ((UnitPEF150)read).DaliPowerSupply = ((UnitPEF150)unit).DaliPowerSupply;
                 }
-                unit.copyTo(read);
+                unit.copyFrom(read);
             }
             catch (Exception ex)
             {

@@ -339,7 +339,7 @@ namespace PEX2.Classes
         /// Copies all properties of another (source) unit data to this instance.
         /// </summary>
         /// <param name="source">Source of data.</param>
-        public abstract void copyTo(UnitAbstract source);
+        public abstract void copyFrom(UnitAbstract source);
 
         /// <summary>
         /// Gets the channels.

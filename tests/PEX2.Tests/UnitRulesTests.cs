@@ -132,7 +132,7 @@ namespace PEX2.Tests
         }
 
         [Fact]
-        public void CopyToTakesOverTheSourceUnitOfTheSameType()
+        public void CopyFromTakesOverTheSourceUnitOfTheSameType()
         {
             var ped = (UnitPED)newUnit(UnitTypeEnum.PED202, "11111");
             ped.Label = "Kitchen";
@@ -140,16 +140,16 @@ namespace PEX2.Tests
             ped.ChannelsDimmer[1].maxVal = 90;
             ped.ChannelsDimmer[1].channelFunction = DimmerChannelFunction.Fluorescent;
             var pedCopy = (UnitPED)newUnit(UnitTypeEnum.PED202, "22222");
-            pedCopy.copyTo(ped);
+            pedCopy.copyFrom(ped);
             Assert.Equal(new object[] { "22222", "Kitchen", "1.06", 90, DimmerChannelFunction.Fluorescent },
                 new object[] { pedCopy.Id, pedCopy.Label, pedCopy.Firmware, pedCopy.ChannelsDimmer[1].maxVal, pedCopy.ChannelsDimmer[1].channelFunction });
-            Assert.Throws<InvalidOperationException>(() => newUnit(UnitTypeEnum.PED108).copyTo(ped));
+            Assert.Throws<InvalidOperationException>(() => newUnit(UnitTypeEnum.PED108).copyFrom(ped));
 
             var per = (UnitPER610)newUnit(UnitTypeEnum.PER610, "33333");
             per.ChannelsPer610[2].time = TimeSpan.FromSeconds(12.5);
             per.ChannelsPer610[2].channelPair = 4;
             var perCopy = (UnitPER610)newUnit(UnitTypeEnum.PER610);
-            perCopy.copyTo(per);
+            perCopy.copyFrom(per);
             Assert.Equal(new object[] { TimeSpan.FromSeconds(12.5), 4, "00000" },
                 new object[] { perCopy.ChannelsPer610[2].time, perCopy.ChannelsPer610[2].channelPair, perCopy.Label });
 
@@ -158,12 +158,12 @@ namespace PEX2.Tests
             pef.unitPEF150Channel[3].enabled = false;
             var pefCopy = (UnitPEF150)newUnit(UnitTypeEnum.PEF150);
             pefCopy.ballasts.Add(new Ballast(1));
-            pefCopy.copyTo(pef);
+            pefCopy.copyFrom(pef);
             Assert.Equal(new[] { 5 }, pefCopy.ballasts.Select(b => b.shortAddress).ToArray());
             Assert.NotSame(pef.ballasts[0], pefCopy.ballasts[0]);
             Assert.Equal(new[] { 2 }, pefCopy.ballasts[0].assignedToChannelNum);
             Assert.False(pefCopy.unitPEF150Channel[3].enabled);
-            pef.copyTo(pef);
+            pef.copyFrom(pef);
             Assert.Equal(5, Assert.Single(pef.ballasts).shortAddress);
         }
 
@@ -173,7 +173,7 @@ namespace PEX2.Tests
         [InlineData(UnitTypeEnum.PER610, "1.08", "RunDc")]
         [InlineData(UnitTypeEnum.PER610, "1.09", "Pulse")]
         [InlineData(UnitTypeEnum.PER610, "1.10", "Time")]
-        public void CopyToAConnectedUnitRefusesWhatItsFirmwareCannotDo(UnitTypeEnum type, string firmware, string feature)
+        public void CopyFromAConnectedUnitRefusesWhatItsFirmwareCannotDo(UnitTypeEnum type, string firmware, string feature)
         {
             UnitAbstract source = newUnit(type), target = newUnit(type);
             source.Firmware = "1.11";
@@ -186,10 +186,10 @@ namespace PEX2.Tests
             }
             else ((UnitDimmerAbstract)source).ChannelsDimmer[0].channelFunction = (DimmerChannelFunction)Enum.Parse(typeof(DimmerChannelFunction), feature);
 
-            Assert.Throws<NotSupportedException>(() => target.copyTo(source));
+            Assert.Throws<NotSupportedException>(() => target.copyFrom(source));
 
             target.Firmware = "2.0";
-            target.copyTo(source);
+            target.copyFrom(source);
             Assert.Equal("2.0", target.Firmware);
         }
 

@@ -76,7 +76,7 @@ namespace PEX2.Classes.Units
         /// Copying other then source UnitType is warranted to fail.
         /// </summary>
         /// <param name="source"></param>
-        public override void copyTo(UnitAbstract source)
+        public override void copyFrom(UnitAbstract source)
         {
             if (this.UnitType != source.UnitType) 
                 throw new InvalidOperationException("Trying to copy to another type of unit is bad!");

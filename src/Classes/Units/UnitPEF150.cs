@@ -82,7 +82,7 @@ namespace PEX2.Classes.Units
 
         }
 
-        public override void copyTo(UnitAbstract source)
+        public override void copyFrom(UnitAbstract source)
         {
             UnitPEF150 theSource = (UnitPEF150)source;
             UnitPEF150 theDestination = this;

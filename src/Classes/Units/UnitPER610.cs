@@ -86,7 +86,7 @@ namespace PEX2.Classes.Units
             return ret;
         }
 
-        public override void copyTo(UnitAbstract source)
+        public override void copyFrom(UnitAbstract source)
         {
             UnitPER610 s = (UnitPER610)source;
             UnitPER610 p = this;

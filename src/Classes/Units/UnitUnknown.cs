@@ -20,7 +20,7 @@ namespace PEX2.Classes.Units
             return new int[] { };
         }
 
-        public override void copyTo(UnitAbstract source)
+        public override void copyFrom(UnitAbstract source)
         {
             if (source is UnitUnknown)
                 this.description = (source as UnitUnknown).description;
