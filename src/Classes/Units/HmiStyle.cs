@@ -117,9 +117,9 @@ namespace PEX2.Classes.Units
         [XmlAttribute("Label")]
         public string Label { get => label; set => label = value; }
 
-        private IChannel _rc;
+        private IChannel _channel;
         [XmlIgnore]
-        public IChannel channel { get => _rc; set => _rc = value; }
+        public IChannel channel { get => _channel; set => _channel = value; }
 
         public override string ToString()
         {

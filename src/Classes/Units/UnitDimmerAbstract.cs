@@ -92,25 +92,25 @@ namespace PEX2.Classes.Units
             theDestination.LongPress = theSource.LongPress;
             for (int i = 0; i < theSource.ChannelsDimmer.Length; i++)
             {
-                DimmerChannel theSch = theDestination.ChannelsDimmer[i];
-                DimmerChannel tthSch = theSource.ChannelsDimmer[i];
-                theSch.Address = tthSch.Address;
+                DimmerChannel destChannel = theDestination.ChannelsDimmer[i];
+                DimmerChannel sourceChannel = theSource.ChannelsDimmer[i];
+                destChannel.Address = sourceChannel.Address;
                 if (this.Connected)
                 {
                     //check whether new firmware supports given function
-                    if (tthSch.channelFunction == DimmerChannelFunction.ThreeButton && !hasFunctionThreeButton())
+                    if (sourceChannel.channelFunction == DimmerChannelFunction.ThreeButton && !hasFunctionThreeButton())
                         throw new NotSupportedException(string.Format(Resources.Exceptions.CannotCopyFunctionToOlderFirmware1, Default.functionThreeButton));
-                    if (tthSch.channelFunction == DimmerChannelFunction.Fluorescent && !hasFunctionFluorescent())
+                    if (sourceChannel.channelFunction == DimmerChannelFunction.Fluorescent && !hasFunctionFluorescent())
                         throw new NotSupportedException(string.Format(Resources.Exceptions.CannotCopyFunctionToOlderFirmware1, Default.functionFluorescent));
                 }
-                theSch.channelFunction = tthSch.channelFunction;
-                theSch.ChannelNum = tthSch.ChannelNum;
-                theSch.interVal = tthSch.interVal;
-                theSch.longFade = tthSch.longFade;
-                theSch.maxVal = tthSch.maxVal;
-                theSch.minVal = tthSch.minVal;
-                theSch.shortFade = tthSch.shortFade;
-                theSch.Name = tthSch.Name;
+                destChannel.channelFunction = sourceChannel.channelFunction;
+                destChannel.ChannelNum = sourceChannel.ChannelNum;
+                destChannel.interVal = sourceChannel.interVal;
+                destChannel.longFade = sourceChannel.longFade;
+                destChannel.maxVal = sourceChannel.maxVal;
+                destChannel.minVal = sourceChannel.minVal;
+                destChannel.shortFade = sourceChannel.shortFade;
+                destChannel.Name = sourceChannel.Name;
             }
         }
 

@@ -97,18 +97,18 @@ namespace PEX2.Classes.Units
             theDestination.LongPress = theSource.LongPress;
             for (int i = 0; i < theSource.ChannelsDimmer.Length; i++)
             {
-                UnitPEF150Channel theSch = theDestination.unitPEF150Channel[i];
-                UnitPEF150Channel tthSch = theSource.unitPEF150Channel[i];
-                theSch.enabled = tthSch.enabled;
-                theSch.Address = tthSch.Address;
-                theSch.channelFunction = tthSch.channelFunction;
-                theSch.ChannelNum = tthSch.ChannelNum;
-                theSch.interVal = tthSch.interVal;
-                theSch.longFade = tthSch.longFade;
-                theSch.maxVal = tthSch.maxVal;
-                theSch.minVal = tthSch.minVal;
-                theSch.shortFade = tthSch.shortFade;
-                theSch.Name = tthSch.Name;
+                UnitPEF150Channel destChannel = theDestination.unitPEF150Channel[i];
+                UnitPEF150Channel sourceChannel = theSource.unitPEF150Channel[i];
+                destChannel.enabled = sourceChannel.enabled;
+                destChannel.Address = sourceChannel.Address;
+                destChannel.channelFunction = sourceChannel.channelFunction;
+                destChannel.ChannelNum = sourceChannel.ChannelNum;
+                destChannel.interVal = sourceChannel.interVal;
+                destChannel.longFade = sourceChannel.longFade;
+                destChannel.maxVal = sourceChannel.maxVal;
+                destChannel.minVal = sourceChannel.minVal;
+                destChannel.shortFade = sourceChannel.shortFade;
+                destChannel.Name = sourceChannel.Name;
             }
             List<Ballast> sourceBallasts = theSource.ballasts;
             theDestination.ballasts = new List<Ballast>();
@@ -138,7 +138,7 @@ namespace PEX2.Classes.Units
                     //default implicit button2 is assigned to channel2
                     return unitPEF150Channel[1];
                 default:
-                    return null; ;
+                    return null;
             }
         }
 
@@ -197,7 +197,7 @@ namespace PEX2.Classes.Units
         public static Ballast[] getChannelsBallast(List<Ballast> ballasts, UnitPEF150Channel channel)
         {
 
-            List<Ballast> retVal = new List<Ballast>(); ;
+            List<Ballast> retVal = new List<Ballast>();
             foreach (Ballast b in ballasts)
             {
                 if (b.assignedToChannelNum.Contains(channel.ChannelNum))
