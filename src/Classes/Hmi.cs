@@ -241,7 +241,6 @@ namespace PEX2.Classes.Units
                 tcp.Connect(ip, port);
 
                 stream = tcp.GetStream();
-                System.Text.UTF8Encoding encoder = new System.Text.UTF8Encoding();
                 XmlSerializer xmlSer =
                     new XmlSerializer(typeof(HmiConfigMessage), serializableUnits());
 

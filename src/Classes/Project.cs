@@ -389,21 +389,16 @@ namespace PEX2.Classes {
                                     units.Add(loadDimmerOld(line, UnitTypeEnum.PED202));
                                     break;
                                 case "PEF200":
-                                    UnitPEF200 pef200;
-                                    pef200 = (UnitPEF200)loadDimmerOld(line, UnitTypeEnum.PEF200);
-                                    units.Add(pef200);
+                                    units.Add(loadDimmerOld(line, UnitTypeEnum.PEF200));
                                     break;
                                 case "PET102":
-                                    UnitPET pet = (UnitPET)loadDimmerOld(line, UnitTypeEnum.PET102);
-                                    units.Add(pet);
+                                    units.Add(loadDimmerOld(line, UnitTypeEnum.PET102));
                                     break;
                                 case "PET105":
-                                    UnitPET pet5 = (UnitPET)loadDimmerOld(line, UnitTypeEnum.PET105);
-                                    units.Add(pet5);
+                                    units.Add(loadDimmerOld(line, UnitTypeEnum.PET105));
                                     break;
                                 case "PEA208":
-                                    UnitPEA pea = (UnitPEA) loadDimmerOld(line, UnitTypeEnum.PEA208);
-                                    units.Add(pea);
+                                    units.Add(loadDimmerOld(line, UnitTypeEnum.PEA208));
                                     break;
                                 case "PEF150":
                                     units.Add(loadPEF150Old(line));
@@ -894,20 +889,17 @@ namespace PEX2.Classes {
         /// <param name="connectedUnits"></param>
         private void updateConnectedArchive(List<UnitAbstract> connectedUnits)
         {
-            UnitAbstract projectUnit;
             //reset all the connected statuses firstly
-            foreach (UnitAbstract _unit in projectUnits)
+            foreach (UnitAbstract projectUnit in projectUnits)
             {
-                projectUnit = (UnitAbstract)_unit;
                 projectUnit.Connected = false;
             }
 
             //mark these units in bus connected
             foreach (UnitAbstract connectedUnit in connectedUnits)
             {
-                foreach (UnitAbstract _projectUnit in projectUnits)
+                foreach (UnitAbstract projectUnit in projectUnits)
                 {
-                    projectUnit = (UnitAbstract)_projectUnit;
                     if (connectedUnit.Id == projectUnit.Id)
                     {
                         projectUnit.Connected = true;
@@ -919,12 +911,10 @@ namespace PEX2.Classes {
 
         public UnitAbstract unitWithSameId(Object id)
         {
-            UnitAbstract res;
             if (typeof(string) != id.GetType()) return null;
-                String strId = id.ToString();
-                if (strId.Length != 5) return null;
-                res = projectUnits.Find(u => u.Id == strId);
-            return res;
+            String strId = id.ToString();
+            if (strId.Length != 5) return null;
+            return projectUnits.Find(u => u.Id == strId);
         }
 
         /// <summary>
@@ -963,7 +953,7 @@ namespace PEX2.Classes {
                 unit.Active = true;
                 unit.Connected = false;
                 unit.Id = unitCopy.Id;
-                unit.Firmware = "2.0";
+                unit.Firmware = UnitAbstract.NewestFirmware;
                 unit.NewUnit = true;
                 res = true;
             }
@@ -1001,7 +991,7 @@ namespace PEX2.Classes {
                 unit.Active = true;
                 unit.Connected = false;
                 unit.Id = "00000";
-                unit.Firmware = "2.0";
+                unit.Firmware = UnitAbstract.NewestFirmware;
                 unit.NewUnit = true;
                 projectUnits.Add(unit);
                 projectChanged = true;

@@ -388,8 +388,7 @@ namespace PEX2.Classes
 
             try
             {
-                var result = decimal.Parse(Firmware, numberFormatInfo);
-                return result;
+                return decimal.Parse(Firmware, numberFormatInfo);
             }
             catch (FormatException ex)
             {
@@ -503,8 +502,7 @@ namespace PEX2.Classes
 
         internal virtual string getCaption()
         {
-            string labelString = string.Empty;
-            labelString = ", \"" + Label + "\"";
+            string labelString = ", \"" + Label + "\"";
 
             switch (UnitType)
             {
