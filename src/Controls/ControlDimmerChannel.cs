@@ -236,7 +236,7 @@ namespace PEX2.Controls
 			this.cbOnline.CheckedChanged += new EventHandler(cbOnline_CheckedChanged);
 			
 			if (Settings.GetSettings().addressType == addressType.Garralin)
-				setAddressingApollo();
+				setAddressingGarralin();
 			else
 				setAddressingCue();
 			wasChanged = false;
@@ -379,7 +379,7 @@ namespace PEX2.Controls
 				this.mtbAddress.BackColor = SystemColors.Window;
 		}
 		
-		public void setAddressingApollo()
+		public void setAddressingGarralin()
 		{
 			if (!isDisabled)
 				this.mtbAddress.ReadOnly = false;
@@ -549,9 +549,9 @@ namespace PEX2.Controls
 		{
 			if (isDisabled || !tbShortFade.Visible)
 				return;
-			decimal adding = 0.1m;
+			decimal shortFade = 0.1m;
 			try {
-				adding = this.ShortFade;
+				shortFade = this.ShortFade;
 				this.errorProvider1.SetError(tbShortFade, string.Empty);
 			}
 			catch (FormatException) {
@@ -559,16 +559,16 @@ namespace PEX2.Controls
 				return;
 			}
 			
-			if (adding == channel.shortFade)
+			if (shortFade == channel.shortFade)
 				tbShortFade.BackColor = SystemColors.Window;
 			else {
 				tbShortFade.BackColor = ControlUnitAbstract.COLOR_CHANGED;
 				wasChanged = true;
 				
 				if (!string.IsNullOrEmpty(tbShortFade.Text) && ".,".Contains(tbShortFade.Text.Substring(tbShortFade.Text.Length-1, 1)))
-					tbShortFade.Text = DimmerChannel.shortFadeMax(unitFirmwareVersion, adding).ToString() + tbShortFade.Text.Substring(tbShortFade.Text.Length-1, 1);
+					tbShortFade.Text = DimmerChannel.shortFadeMax(unitFirmwareVersion, shortFade).ToString() + tbShortFade.Text.Substring(tbShortFade.Text.Length-1, 1);
 				else
-					tbShortFade.Text = DimmerChannel.shortFadeMax(unitFirmwareVersion, adding).ToString();
+					tbShortFade.Text = DimmerChannel.shortFadeMax(unitFirmwareVersion, shortFade).ToString();
 			}
 		}
 		
@@ -579,15 +579,15 @@ namespace PEX2.Controls
 			if (isDisabled)
 				return;
 			
-			int thennum;
-			if (!int.TryParse(this.tbLongFade.Text, NumberStyles.Integer, nfi, out thennum))
+			int longFade;
+			if (!int.TryParse(this.tbLongFade.Text, NumberStyles.Integer, nfi, out longFade))
 				this.errorProvider1.SetError(tbLongFade, "Invalid value");
 			else if (this.tbLongFade.Text == channel.longFade.ToString())
 				this.tbLongFade.BackColor = SystemColors.Window;
 			else {
 				this.tbLongFade.BackColor = ControlUnitAbstract.COLOR_CHANGED;
 				wasChanged = true;
-				this.tbLongFade.Text = DimmerChannel.longFadeMax(unitFirmwareVersion, thennum).ToString();
+				this.tbLongFade.Text = DimmerChannel.longFadeMax(unitFirmwareVersion, longFade).ToString();
 			}
 		}
 		

@@ -262,11 +262,11 @@ namespace PEX2.Controls
 		{
 			int deviceAddress = (int)topDefault.updwnDeviceAddress.Value;
 			int occupiedChannels = countOccupied();
-			int nextChannel = deviceAddress * occupiedChannels + 1;
+			int nextAddress = deviceAddress * occupiedChannels + 1;
 			foreach (DataGridViewRow row in gridPEFChannels.Rows)
 			{
 				if ((bool)row.Cells["gridColEnabled"].Value)
-					row.Cells["gridColAddress"].Value = nextChannel++;
+					row.Cells["gridColAddress"].Value = nextAddress++;
 			}
 		}
 
@@ -368,11 +368,11 @@ namespace PEX2.Controls
 
 		private void nudFirstAddress_ValueChanged(object sender, EventArgs e)
 		{
-			int nextChannel = decimal.ToInt32(nudFirstAddress.Value);
+			int nextAddress = decimal.ToInt32(nudFirstAddress.Value);
 			for (int i = 0; i < gridPEFChannels.RowCount && i<unit.Channels.Length; i++ ) //just to be sure!
 			{
 				if ((bool)gridPEFChannels.Rows[i].Cells["gridColEnabled"].Value)
-					gridPEFChannels.Rows[i].Cells["gridColAddress"].Value = nextChannel++;
+					gridPEFChannels.Rows[i].Cells["gridColAddress"].Value = nextAddress++;
 			}
 		}
 		

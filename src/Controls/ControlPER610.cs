@@ -200,10 +200,10 @@ namespace PEX2.Controls
                     else grid.Rows[i].Cells["gridColAddress"].Style.BackColor = COLOR_CHANGED;
                 }
 
-                int isChannelFunctionBlocking = (int) channel.channelFunction;
-                grid.Rows[i].Cells["gridColFunction"].Value = Convert.ChangeType(isChannelFunctionBlocking, grid.Rows[i].Cells["gridColFunction"].ValueType); //a string under Mono, whose combo cell commits the name shown
-                hideCell(conditionPairwithField(isChannelFunctionBlocking), grid.Rows[i].Cells["gridColPairWith"], channel.channelPair.ToString());
-                hideCell(conditionTimeField(isChannelFunctionBlocking), grid.Rows[i].Cells["gridColTime"], channel.timeToString);
+                int function = (int) channel.channelFunction;
+                grid.Rows[i].Cells["gridColFunction"].Value = Convert.ChangeType(function, grid.Rows[i].Cells["gridColFunction"].ValueType); //a string under Mono, whose combo cell commits the name shown
+                showCell(conditionPairwithField(function), grid.Rows[i].Cells["gridColPairWith"], channel.channelPair.ToString());
+                showCell(conditionTimeField(function), grid.Rows[i].Cells["gridColTime"], channel.timeToString);
                 grid.Rows[i].Cells["gridColLabel"].Value = channel.Name;
                 i++;
             }
@@ -343,10 +343,10 @@ namespace PEX2.Controls
                     case "gridColFunction":
                         if (val == null) return;
                         foreach (KeyValuePair<string, int> item in gridColFunction.Items) if (item.Key.Equals(val)) grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = val = item.Value.ToString(); //the name Mono commits
-                        int val2 = int.Parse(val.ToString());
-                        if ((int)channel.channelFunction == val2) changed = false;
-                        hideCell(conditionTimeField(val2), grid.Rows[e.RowIndex].Cells["gridColTime"], channel.timeToString);
-                        hideCell(conditionPairwithField(val2), grid.Rows[e.RowIndex].Cells["gridColPairWith"], channel.channelPair.ToString());
+                        int function = int.Parse(val.ToString());
+                        if ((int)channel.channelFunction == function) changed = false;
+                        showCell(conditionTimeField(function), grid.Rows[e.RowIndex].Cells["gridColTime"], channel.timeToString);
+                        showCell(conditionPairwithField(function), grid.Rows[e.RowIndex].Cells["gridColPairWith"], channel.channelPair.ToString());
                         setPairWith();
 
                         break;
@@ -360,12 +360,12 @@ namespace PEX2.Controls
                         if (object.Equals(channel.Name, val)) changed = false;
                         break;
                     case "gridColPairWith":
-                        int addr2;
-                        bool isAddrOk2 = !string.IsNullOrEmpty(val.ToString()) || grid.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly;
-                        if (!isAddrOk2) grid.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = Default.ValueInvalidOrMissing;
-                        else if (int.TryParse(val.ToString(), out addr2))
+                        int pairWith;
+                        bool isPairWithOk = !string.IsNullOrEmpty(val.ToString()) || grid.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly;
+                        if (!isPairWithOk) grid.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = Default.ValueInvalidOrMissing;
+                        else if (int.TryParse(val.ToString(), out pairWith))
                         {
-                            if (addr2 == channel.channelPair) changed = false;
+                            if (pairWith == channel.channelPair) changed = false;
                         }
                         else grid.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = Default.errorMustBeANumber;
 
@@ -401,9 +401,9 @@ namespace PEX2.Controls
             }
         }
 
-        private void hideCell(bool condition, DataGridViewCell cell, string value)
+        private void showCell(bool show, DataGridViewCell cell, string value)
         {
-            if (condition)
+            if (show)
             {
                 cell.Style.ApplyStyle(grid.DefaultCellStyle);
                 cell.Value = value;

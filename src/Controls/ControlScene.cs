@@ -16,7 +16,7 @@ namespace PEX2.Controls
   public class ControlScene : UserControl
   {
     private bool         disabled;
-    private EventHandler eh;
+    private EventHandler sceneUpdated;
 
     public event EventHandler SceneUpdated
     {
@@ -24,31 +24,31 @@ namespace PEX2.Controls
       {
         lock (this)
         {
-          eh += value;
+          sceneUpdated += value;
         }
       }
       remove
       {
         lock (this)
         {
-          eh -= value;
+          sceneUpdated -= value;
         }
       }
     }
 
     private void OnSceneUpdated()
     {
-      if (eh != null) eh(this, new EventArgs());
+      if (sceneUpdated != null) sceneUpdated(this, new EventArgs());
     }
 
     #region Properties
 
-    private HmiScene ei;
+    private HmiScene scene;
 
     private HmiScene Scene
     {
-      get { return ei; }
-      set { ei = value; }
+      get { return scene; }
+      set { scene = value; }
     }
 
     /// <summary>
@@ -95,7 +95,7 @@ namespace PEX2.Controls
     private Button        btnChannelsRemove;
     private Button        btnChannelsEdit;
     private Button        btnChannelsAdd;
-    private ListBox       listBox1;
+    private ListBox       lbChannels;
     private NumericUpDown nudButtonSpan;
     private Label         label1;
     private ComboBox      cbChannel;
@@ -214,8 +214,8 @@ namespace PEX2.Controls
 
     private void loadLbChannels()
     {
-      listBox1.Items.Clear();
-      foreach (SceneChannel c in channels) listBox1.Items.Add(channelText(c.Channel, c.channelId) + ": " + c.Value);
+      lbChannels.Items.Clear();
+      foreach (SceneChannel c in channels) lbChannels.Items.Add(channelText(c.Channel, c.channelId) + ": " + c.Value);
     }
 
     private static List<SceneChannel> copy(List<SceneChannel> list)
@@ -322,13 +322,13 @@ namespace PEX2.Controls
 
     private void btnChannelsEdit_Click(object sender, EventArgs e)
     {
-      if (listBox1.SelectedIndex >= 0) channels[listBox1.SelectedIndex].Value = (int) nudChannelValue.Value;
+      if (lbChannels.SelectedIndex >= 0) channels[lbChannels.SelectedIndex].Value = (int) nudChannelValue.Value;
       loadLbChannels();
     }
 
     private void btnChannelsRemove_Click(object sender, EventArgs e)
     {
-      if (listBox1.SelectedIndex >= 0) channels.RemoveAt(listBox1.SelectedIndex);
+      if (lbChannels.SelectedIndex >= 0) channels.RemoveAt(lbChannels.SelectedIndex);
       loadLbChannels();
     }
 
@@ -394,7 +394,7 @@ namespace PEX2.Controls
       this.btnChannelsRemove = new Button();
       this.btnChannelsEdit = new Button();
       this.btnChannelsAdd = new Button();
-      this.listBox1 = new ListBox();
+      this.lbChannels = new ListBox();
       this.btnRemoveTime = new Button();
       this.btnAddTime = new Button();
       this.rbRepeatExtern = new RadioButton();
@@ -524,7 +524,7 @@ namespace PEX2.Controls
       this.groupBox2.Controls.Add(this.btnChannelsRemove);
       this.groupBox2.Controls.Add(this.btnChannelsEdit);
       this.groupBox2.Controls.Add(this.btnChannelsAdd);
-      this.groupBox2.Controls.Add(this.listBox1);
+      this.groupBox2.Controls.Add(this.lbChannels);
       this.groupBox2.Controls.Add(this.cbChannel);
       this.groupBox2.Controls.Add(this.nudChannelValue);
       this.groupBox2.Location = new Point(3, 256);
@@ -564,13 +564,13 @@ namespace PEX2.Controls
       this.btnChannelsAdd.UseVisualStyleBackColor = true;
       this.btnChannelsAdd.Click += new EventHandler(this.btnChannelsAdd_Click);
       // 
-      // listBox1
+      // lbChannels
       // 
-      this.listBox1.FormattingEnabled = true;
-      this.listBox1.Location = new Point(6, 47);
-      this.listBox1.Name = "listBox1";
-      this.listBox1.Size = new Size(303, 56);
-      this.listBox1.TabIndex = 0;
+      this.lbChannels.FormattingEnabled = true;
+      this.lbChannels.Location = new Point(6, 47);
+      this.lbChannels.Name = "lbChannels";
+      this.lbChannels.Size = new Size(303, 56);
+      this.lbChannels.TabIndex = 0;
       // 
       // cbChannel
       // 

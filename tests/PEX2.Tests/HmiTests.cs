@@ -156,9 +156,9 @@ namespace PEX2.Tests
                 find<NumericUpDown>(c, "nudChannelValue").Value = 10;
                 find<Button>(c, "btnChannelsAdd").PerformClick();
             }
-            find<ListBox>(c, "listBox1").SelectedIndex = 1;
+            find<ListBox>(c, "lbChannels").SelectedIndex = 1;
             find<Button>(c, "btnChannelsRemove").PerformClick();
-            find<ListBox>(c, "listBox1").SelectedIndex = 0;
+            find<ListBox>(c, "lbChannels").SelectedIndex = 0;
             find<NumericUpDown>(c, "nudChannelValue").Value = 80;
             find<Button>(c, "btnChannelsEdit").PerformClick();
             Assert.Empty(scene.OnTime);
