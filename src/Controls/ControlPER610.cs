@@ -143,7 +143,7 @@ namespace PEX2.Controls
 
             DataGridViewCellStyle normal = new DataGridViewCellStyle();
 
-            topDefault.setAddressing(settings.addressType, unitPer610.getDeviceAddress(), 15);
+            topDefault.setAddressing(settings.addressType, unitPer610.getDeviceAddress(), UnitAbstract.maxDeviceAddress(unit.UnitType));
             if (settings.addressType == addressType.Garralin)
             { gridColAddress.ReadOnly = false; gridColAddress.DefaultCellStyle = normal; }
             else { gridColAddress.ReadOnly = true; gridColAddress.DefaultCellStyle = gray; }
@@ -194,7 +194,7 @@ namespace PEX2.Controls
                     grid.Rows[i].Cells["gridColAddress"].Value = channel.Address;
                 else
                 {
-                    int calcAddr = UnitAbstract.addressCue(unitPer610.getDeviceAddress(), i, 6);
+                    int calcAddr = UnitAbstract.addressCue(unitPer610.getDeviceAddress(), i, unitPer610.ChannelsPer610.Length);
                     grid.Rows[i].Cells["gridColAddress"].Value = calcAddr;
                     if (calcAddr == channel.Address) grid.Rows[i].Cells["gridColAddress"].Style.BackColor = SystemColors.Window;
                     else grid.Rows[i].Cells["gridColAddress"].Style.BackColor = COLOR_CHANGED;
@@ -216,18 +216,18 @@ namespace PEX2.Controls
         {
             grid.Rows.Clear();
             gridColFunction.Items.Clear();
-            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionNoAction, 0));
-            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionCoded, 9));
-            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionRelay, 1));
-            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionSystemOn, 2));
-            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionRun, 3));
-            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionDirection, 4));
-            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionDelayedOff, 5));
-            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionDelayedOn, 6));
+            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionNoAction, (int)PERChannelFunction.NoAction));
+            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionCoded, (int)PERChannelFunction.Coded));
+            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionRelay, (int)PERChannelFunction.Relay));
+            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionSystemOn, (int)PERChannelFunction.SystemOn));
+            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionRun, (int)PERChannelFunction.Run));
+            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionDirection, (int)PERChannelFunction.Direction));
+            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionDelayedOff, (int)PERChannelFunction.DelayedOff));
+            gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionDelayedOn, (int)PERChannelFunction.DelayedOn));
             if (unit.hasFunctionRunDC())
-            { gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionRunDC, 7)); }
+            { gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionRunDC, (int)PERChannelFunction.RunDc)); }
             if (unit.hasFunctionPulse())
-                gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionPuls, 8));
+                gridColFunction.Items.Add(new KeyValuePair<string, int>(Resources.Default.functionPuls, (int)PERChannelFunction.Pulse));
 
             gridColFunction.DisplayMember = "Key";
             gridColFunction.ValueMember = "Value";
@@ -260,7 +260,7 @@ namespace PEX2.Controls
             int i = 0;
             foreach (DataGridViewRow r in grid.Rows)
             {
-                r.Cells["gridColAddress"].Value = UnitAbstract.addressCue(val, i++, 6);
+                r.Cells["gridColAddress"].Value = UnitAbstract.addressCue(val, i++, unitPer610.ChannelsPer610.Length);
             }
         }
 
@@ -327,7 +327,7 @@ namespace PEX2.Controls
                         return;
                     case "gridColAddress":
                         int addr;
-                        bool isAddrOk = int.TryParse(val.ToString(), out addr) && addr > 0 && addr <= 96;
+                        bool isAddrOk = int.TryParse(val.ToString(), out addr) && addr > 0 && addr <= UnitAbstract.maxAddress(unit.UnitType);
                         if (!isAddrOk) grid.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = String.Format(Exceptions.AddressOutOfRangeDimmer2, channel.ChannelNum + 1, addr);
                         else if (int.TryParse(val.ToString(), out addr))
                         {
@@ -420,11 +420,12 @@ namespace PEX2.Controls
 
         private static bool conditionTimeField(int val)
         {
-            return val == 3 || val == 4 || val == 5 || val == 6 || val == 7 || val == 8;
+            return val == (int)PERChannelFunction.Run || val == (int)PERChannelFunction.Direction || val == (int)PERChannelFunction.DelayedOff
+                || val == (int)PERChannelFunction.DelayedOn || val == (int)PERChannelFunction.RunDc || val == (int)PERChannelFunction.Pulse;
         }
         private static bool conditionPairwithField(int val)
         {
-            return val == 3 || val == 4 || val == 7;
+            return val == (int)PERChannelFunction.Run || val == (int)PERChannelFunction.Direction || val == (int)PERChannelFunction.RunDc;
         }
 
         private void setPairWith()
@@ -445,7 +446,9 @@ namespace PEX2.Controls
                 {
                     if (grid.Rows[j].Cells["gridColFunction"].Value == null) continue;
                     int func2 = int.Parse(grid.Rows[j].Cells["gridColFunction"].Value.ToString());
-                    if (!((func == 4 && func2 == 3) || (func == 3 && func2 == 4) || (func == 7 && func2 == 7))) continue;//same pairwith, direction can pair with run
+                    if (!((func == (int)PERChannelFunction.Direction && func2 == (int)PERChannelFunction.Run)
+                        || (func == (int)PERChannelFunction.Run && func2 == (int)PERChannelFunction.Direction)
+                        || (func == (int)PERChannelFunction.RunDc && func2 == (int)PERChannelFunction.RunDc))) continue;//same pairwith, direction can pair with run
                     int npw;
                     if ((grid.Rows[i].Cells["gridColPairWith"].Value != null
                         && int.TryParse(grid.Rows[i].Cells["gridColPairWith"].Value.ToString(), out npw)
@@ -467,7 +470,6 @@ namespace PEX2.Controls
             Color[] colors = new Color[] { Color.Orange, Color.Aquamarine, Color.Violet, Color.Lavender, Color.Wheat, Color.Empty, };
 
             int n = 0;
-            Color ErrorColor = COLOR_ERROR;
             //reset colors
             foreach (DataGridViewRow r in grid.Rows)
             {
@@ -486,9 +488,9 @@ namespace PEX2.Controls
                     || pairWith <= 0 || pairWith > grid.RowCount)
                 {
                     //no pairwith and but still needed : show that
-                    if (func == 7) grid.Rows[i].Cells["gridColChannel"].ErrorText = string.Format(Default.ValuePairWithInvalidOrMissing, Default.functionRunDC);
-                    else if (func == 3) grid.Rows[i].Cells["gridColChannel"].ErrorText = string.Format(Default.ValuePairWithInvalidOrMissing, Default.functionDirection);
-                    else if (func == 4) grid.Rows[i].Cells["gridColChannel"].ErrorText = string.Format(Default.ValuePairWithInvalidOrMissing, Default.functionRun);
+                    if (func == (int)PERChannelFunction.RunDc) grid.Rows[i].Cells["gridColChannel"].ErrorText = string.Format(Default.ValuePairWithInvalidOrMissing, Default.functionRunDC);
+                    else if (func == (int)PERChannelFunction.Run) grid.Rows[i].Cells["gridColChannel"].ErrorText = string.Format(Default.ValuePairWithInvalidOrMissing, Default.functionDirection);
+                    else if (func == (int)PERChannelFunction.Direction) grid.Rows[i].Cells["gridColChannel"].ErrorText = string.Format(Default.ValuePairWithInvalidOrMissing, Default.functionRun);
                     continue;
                 }
 

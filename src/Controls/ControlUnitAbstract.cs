@@ -13,8 +13,6 @@ namespace PEX2.Controls
     {
         /// <summary>Background of a field whose value differs from the unit</summary>
         public static Color COLOR_CHANGED = Color.LightYellow;
-        /// <summary>Background of a field in error</summary>
-        public static Color COLOR_ERROR = Color.LightCoral;
         /// <summary>Background of a field the tab does not know</summary>
         public static Color COLOR_STRANGE = Color.LightBlue;
 
