@@ -56,11 +56,9 @@ namespace PEX2.Controls
             if (this.colorCombo == null || String.IsNullOrEmpty(this.colorCombo.Text))
                 return;
 
-            String colorNames = this.colorCombo.Text;
-
             try
             {
-                this.selectedColorHex = colorNames;
+                this.selectedColorHex = this.colorCombo.Text;
             }
             catch (Exception)
             {

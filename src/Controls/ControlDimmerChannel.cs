@@ -447,7 +447,7 @@ namespace PEX2.Controls
 					actualValue = 100;
 				}
 				
-				tBar.Value = (int)Math.Round((float)actualValue);
+				tBar.Value = actualValue;
 				if (isDisabled)
 					return;
 				if (savedValue == actualValue)

@@ -65,7 +65,7 @@ namespace PEX2.Controls
 			this.panelTop.BackgroundImage = null;
 			this.panelTop.Font = null;
 			this.panelTop.Name = "panelTop";
-			this.ttVerbose.SetToolTip(this.panelTop,((string)(resources.GetString("panelTop.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.panelTop, resources.GetString("panelTop.ToolTip"));
 			// 
 			// panelBottom
 			//
@@ -75,7 +75,7 @@ namespace PEX2.Controls
 			this.panelBottom.BackgroundImage = null;
 			this.panelBottom.Font = null;
 			this.panelBottom.Name = "panelBottom";
-			this.ttVerbose.SetToolTip(this.panelBottom,((string)(resources.GetString("panelBottom.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.panelBottom, resources.GetString("panelBottom.ToolTip"));
 			// 
 			// gbPEFchannels
 			//
@@ -88,7 +88,7 @@ namespace PEX2.Controls
 			this.gbPEFchannels.Font = null;
 			this.gbPEFchannels.Name = "gbPEFchannels";
 			this.gbPEFchannels.TabStop = false;
-			this.ttVerbose.SetToolTip(this.gbPEFchannels,((string)(resources.GetString("gbPEFchannels.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.gbPEFchannels, resources.GetString("gbPEFchannels.ToolTip"));
 			// 
 			// panel2
 			//
@@ -99,7 +99,7 @@ namespace PEX2.Controls
 			this.panel2.Controls.Add(this.gridPEFChannels);
 			this.panel2.Font = null;
 			this.panel2.Name = "panel2";
-			this.ttVerbose.SetToolTip(this.panel2,((string)(resources.GetString("panel2.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.panel2, resources.GetString("panel2.ToolTip"));
 			// 
 			// gridPEFChannels
 			//
@@ -120,7 +120,7 @@ namespace PEX2.Controls
             this.gridColLabel});
 			this.gridPEFChannels.Font = null;
 			this.gridPEFChannels.Name = "gridPEFChannels";
-			this.ttVerbose.SetToolTip(this.gridPEFChannels,((string)(resources.GetString("gridPEFChannels.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.gridPEFChannels, resources.GetString("gridPEFChannels.ToolTip"));
 			this.gridPEFChannels.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridPEFChannels_CellValueChanged);
 			// 
 			// gridColEnabled
@@ -180,7 +180,7 @@ namespace PEX2.Controls
 			this.panel1.Controls.Add(this.btnDali);
 			this.panel1.Font = null;
 			this.panel1.Name = "panel1";
-			this.ttVerbose.SetToolTip(this.panel1,((string)(resources.GetString("panel1.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.panel1, resources.GetString("panel1.ToolTip"));
 			// 
 			// label1
 			//
@@ -189,7 +189,7 @@ namespace PEX2.Controls
 			resources.ApplyResources(this.label1, "label1");
 			this.label1.Font = null;
 			this.label1.Name = "label1";
-			this.ttVerbose.SetToolTip(this.label1,((string)(resources.GetString("label1.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.label1, resources.GetString("label1.ToolTip"));
 			// 
 			// nudFirstAddress
 			//
@@ -208,7 +208,7 @@ namespace PEX2.Controls
             0,
             0});
 			this.nudFirstAddress.Name = "nudFirstAddress";
-			this.ttVerbose.SetToolTip(this.nudFirstAddress,((string)(resources.GetString("nudFirstAddress.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.nudFirstAddress, resources.GetString("nudFirstAddress.ToolTip"));
 			this.nudFirstAddress.Value = new decimal(new int[] {
             1,
             0,
@@ -223,7 +223,7 @@ namespace PEX2.Controls
 			this.cbOnline.BackgroundImage = null;
 			this.cbOnline.Font = null;
 			this.cbOnline.Name = "cbOnline";
-			this.ttVerbose.SetToolTip(this.cbOnline,((string)(resources.GetString("cbOnline.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.cbOnline, resources.GetString("cbOnline.ToolTip"));
 			this.cbOnline.UseVisualStyleBackColor = true;
 			this.cbOnline.CheckedChanged += new System.EventHandler(this.cbOnline_CheckedChanged);
 			// 
@@ -239,7 +239,7 @@ namespace PEX2.Controls
 			this.tbOnlineValue.MaximumSize = new System.Drawing.Size(800, 20);
 			this.tbOnlineValue.Name = "tbOnlineValue";
 			this.tbOnlineValue.TickFrequency = 10;
-			this.ttVerbose.SetToolTip(this.tbOnlineValue,((string)(resources.GetString("tbOnlineValue.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.tbOnlineValue, resources.GetString("tbOnlineValue.ToolTip"));
 			this.tbOnlineValue.Scroll += new System.EventHandler(this.tbOnlineValue_Scroll);
 			// 
 			// btnDali
@@ -250,7 +250,7 @@ namespace PEX2.Controls
 			this.btnDali.BackgroundImage = null;
 			this.btnDali.Font = null;
 			this.btnDali.Name = "btnDali";
-			this.ttVerbose.SetToolTip(this.btnDali,((string)(resources.GetString("btnDali.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.btnDali, resources.GetString("btnDali.ToolTip"));
 			this.btnDali.UseVisualStyleBackColor = true;
 			this.btnDali.Click += new System.EventHandler(this.btnDali_Click);
 			// 
@@ -264,7 +264,7 @@ namespace PEX2.Controls
 			this.panelMidPEF.Controls.Add(this.panelPEDChannels);
 			this.panelMidPEF.Font = null;
 			this.panelMidPEF.Name = "panelMidPEF";
-			this.ttVerbose.SetToolTip(this.panelMidPEF,((string)(resources.GetString("panelMidPEF.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.panelMidPEF, resources.GetString("panelMidPEF.ToolTip"));
 			// 
 			// panelPEDChannels
 			//
@@ -275,7 +275,7 @@ namespace PEX2.Controls
 			this.panelPEDChannels.Font = null;
 			this.panelPEDChannels.MinimumSize = new System.Drawing.Size(380, 260);
 			this.panelPEDChannels.Name = "panelPEDChannels";
-			this.ttVerbose.SetToolTip(this.panelPEDChannels,((string)(resources.GetString("panelPEDChannels.ToolTip"))));
+			this.ttVerbose.SetToolTip(this.panelPEDChannels, resources.GetString("panelPEDChannels.ToolTip"));
 			// 
 			// ControlPEF150
 			//
@@ -289,7 +289,7 @@ namespace PEX2.Controls
 			this.Font = null;
 			this.MinimumSize = new System.Drawing.Size(380, 260);
 			this.Name = "ControlPEF150";
-			this.ttVerbose.SetToolTip(this,((string)(resources.GetString("$this.ToolTip"))));
+			this.ttVerbose.SetToolTip(this, resources.GetString("$this.ToolTip"));
 			this.gbPEFchannels.ResumeLayout(false);
 			this.gbPEFchannels.PerformLayout();
 			this.panel2.ResumeLayout(false);

@@ -344,7 +344,7 @@ namespace PEX2.Controls
 					}
 					break;
 				case "gridColLabel":
-					if ((bool)Equals(newValue, channel.Name)) wasChanged = false; //writing back the original value in the datagrid reverts line to be unchanged
+					if (Equals(newValue, channel.Name)) wasChanged = false; //writing back the original value in the datagrid reverts line to be unchanged
 					break;
 				case "gridColOnline":
 					channel.OnlineModeActivated = (bool)newValue;

@@ -123,7 +123,7 @@ namespace PEX2.Controls
         /// </summary> 
         /// <param name="unit">Unit that should be loaded</param>
         /// <param name="button">Button (PEF)-Channel (Dimmer) that should be displayed</param>
-        public new void loadChannel(UnitDimmerAbstract unit, Pef150button button)
+        public void loadChannel(UnitDimmerAbstract unit, Pef150button button)
         {
             this.button = button;
             unitPef = (UnitPEF150)unit;
