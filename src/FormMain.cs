@@ -472,7 +472,7 @@ namespace PEX2
                     panelUnit.Controls.Clear();
                     panelUnit.Controls.Add(controlHmi);
 
-                    controlHmi.TreeListUpdated += new EventHandler(tabControl_TreeListUpdated);
+                    controlHmi.TreeListUpdated += new EventHandler(controlHmi_TreeListUpdated);
                     return;
                 }
                 else
@@ -500,7 +500,7 @@ namespace PEX2
             }
         }
 
-        private void tabControl_TreeListUpdated(object sender, System.EventArgs e)
+        private void controlHmi_TreeListUpdated(object sender, System.EventArgs e)
         {
             loadTreeList();
         }

@@ -14,7 +14,7 @@ namespace PEX2.Forms
         private const int MaxDimmersAddr = 32;
         private SplitContainer splitContainer1;
         private Panel panel1;
-        private Button button2;
+        private Button btnRefresh;
         private Button btnOK;
         private DataGridView gridListUnits;
         private TabControl tabControl1;
@@ -385,14 +385,14 @@ namespace PEX2.Forms
             gridListUnits.SelectionChanged += gridListUnits_SelectionChanged;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.OK;
             this.Close();
             this.Dispose();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnRefresh_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
             try
@@ -443,7 +443,7 @@ namespace PEX2.Forms
             this.gridColLabel = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnHelp = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnRefresh = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
             this.panel2 = new System.Windows.Forms.Panel();
             this.helpProvider1 = new System.Windows.Forms.HelpProvider();
@@ -669,7 +669,7 @@ namespace PEX2.Forms
             // 
             resources.ApplyResources(this.panel1, "panel1");
             this.panel1.Controls.Add(this.btnHelp);
-            this.panel1.Controls.Add(this.button2);
+            this.panel1.Controls.Add(this.btnRefresh);
             this.panel1.Controls.Add(this.btnOK);
             this.helpProvider1.SetHelpNavigator(this.panel1, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("panel1.HelpNavigator"))));
             this.panel1.Name = "panel1";
@@ -689,16 +689,16 @@ namespace PEX2.Forms
             this.toolTip1.SetToolTip(this.btnHelp, resources.GetString("btnHelp.ToolTip"));
             this.ttVerbose.SetToolTip(this.btnHelp, resources.GetString("btnHelp.ToolTip1"));
             // 
-            // button2
+            // btnRefresh
             // 
-            resources.ApplyResources(this.button2, "button2");
-            this.helpProvider1.SetHelpNavigator(this.button2, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("button2.HelpNavigator"))));
-            this.button2.Name = "button2";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
-            this.helpProvider1.SetShowHelp(this.button2, ((bool)(resources.GetObject("button2.ShowHelp"))));
-            this.toolTip1.SetToolTip(this.button2, resources.GetString("button2.ToolTip"));
-            this.ttVerbose.SetToolTip(this.button2, resources.GetString("button2.ToolTip1"));
+            resources.ApplyResources(this.btnRefresh, "btnRefresh");
+            this.helpProvider1.SetHelpNavigator(this.btnRefresh, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("btnRefresh.HelpNavigator"))));
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.UseVisualStyleBackColor = true;
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.helpProvider1.SetShowHelp(this.btnRefresh, ((bool)(resources.GetObject("btnRefresh.ShowHelp"))));
+            this.toolTip1.SetToolTip(this.btnRefresh, resources.GetString("btnRefresh.ToolTip"));
+            this.ttVerbose.SetToolTip(this.btnRefresh, resources.GetString("btnRefresh.ToolTip1"));
             // 
             // btnOK
             // 
@@ -707,7 +707,7 @@ namespace PEX2.Forms
             this.helpProvider1.SetHelpNavigator(this.btnOK, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("btnOK.HelpNavigator"))));
             this.btnOK.Name = "btnOK";
             this.btnOK.UseVisualStyleBackColor = true;
-            this.btnOK.Click += new System.EventHandler(this.button1_Click);
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             this.helpProvider1.SetShowHelp(this.btnOK, ((bool)(resources.GetObject("btnOK.ShowHelp"))));
             this.toolTip1.SetToolTip(this.btnOK, resources.GetString("btnOK.ToolTip"));
             this.ttVerbose.SetToolTip(this.btnOK, resources.GetString("btnOK.ToolTip1"));

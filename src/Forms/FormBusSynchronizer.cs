@@ -197,7 +197,7 @@ namespace PEX2.Forms
             List<UnitAbstract> unitsResult = new List<UnitAbstract>();
             successMessage = string.Empty;
 
-            bool simpleButtonPressed = true;
+            bool directionsFromGrid = true;
 
             for (int i = 0; i < connectedUnitsSync.Count; i++)
             {
@@ -205,7 +205,7 @@ namespace PEX2.Forms
                 if (cancel || gridUnits == null || gridUnits.Rows == null || gridUnits.Rows.Count < i)
                 {
                     direction = settings.synchronizationDirectionDefault;
-                    simpleButtonPressed = false;
+                    directionsFromGrid = false;
                 }
                 else
                 {
@@ -255,7 +255,7 @@ namespace PEX2.Forms
 
             if (projectUnitsSync.Count == 0) // if no example units was transmited -> because no units was synchronised at all
                 successMessage = string.Empty;
-            else if (cancel || !simpleButtonPressed)
+            else if (cancel || !directionsFromGrid)
             {
                 switch (settings.synchronizationDirectionDefault)
                 {

@@ -148,9 +148,9 @@ namespace PEX2.Forms
                         }
                         else if (ch is UnitPER610Channel)
                         {
-                            UnitPER610Channel static1Channel = (UnitPER610Channel)(IChannel)ch;
-                            streamWriter.Write(static1Channel.channelPair + ";");
-                            streamWriter.Write(static1Channel.timeToString + ";");
+                            UnitPER610Channel relayChannel = (UnitPER610Channel)(IChannel)ch;
+                            streamWriter.Write(relayChannel.channelPair + ";");
+                            streamWriter.Write(relayChannel.timeToString + ";");
                             streamWriter.Write(";");
                             streamWriter.Write(";");
                             streamWriter.Write(";");

@@ -17,19 +17,19 @@ namespace PEX2.Forms
 
         private void InitializeComponent()
         {
-            this.listBox1 = new System.Windows.Forms.ListBox();
+            this.lbHmis = new System.Windows.Forms.ListBox();
             this.btnOk = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // listBox1
+            // lbHmis
             // 
-            this.listBox1.FormattingEnabled = true;
-            this.listBox1.Location = new System.Drawing.Point(12, 12);
-            this.listBox1.Name = "listBox1";
-            this.listBox1.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
-            this.listBox1.Size = new System.Drawing.Size(268, 212);
-            this.listBox1.TabIndex = 0;
+            this.lbHmis.FormattingEnabled = true;
+            this.lbHmis.Location = new System.Drawing.Point(12, 12);
+            this.lbHmis.Name = "lbHmis";
+            this.lbHmis.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
+            this.lbHmis.Size = new System.Drawing.Size(268, 212);
+            this.lbHmis.TabIndex = 0;
             // 
             // btnOk
             // 
@@ -41,24 +41,24 @@ namespace PEX2.Forms
             this.btnOk.UseVisualStyleBackColor = true;
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             // 
-            // button2
+            // btnCancel
             // 
-            this.button2.Location = new System.Drawing.Point(12, 238);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 2;
-            this.button2.Text = "Cancel";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnCancel.Location = new System.Drawing.Point(12, 238);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 2;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // FormSelectHmi
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(292, 273);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOk);
-            this.Controls.Add(this.listBox1);
+            this.Controls.Add(this.lbHmis);
             this.Name = "FormSelectHmi";
             this.Text = "Add listeners..";
             this.ResumeLayout(false);
@@ -67,8 +67,8 @@ namespace PEX2.Forms
 
         #endregion
 
-        private System.Windows.Forms.ListBox listBox1;
+        private System.Windows.Forms.ListBox lbHmis;
         private System.Windows.Forms.Button btnOk;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnCancel;
     }
 }

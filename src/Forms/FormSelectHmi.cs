@@ -19,25 +19,25 @@ namespace PEX2.Forms
 
         private void fillLb()
         {
-            listBox1.SelectedItems.Clear();
-            listBox1.Items.Clear();
+            lbHmis.SelectedItems.Clear();
+            lbHmis.Items.Clear();
             foreach (Hmi h in hmis)
             {
-                listBox1.Items.Add(h);
+                lbHmis.Items.Add(h);
             }
         }
 
         private void btnOk_Click(object sender, EventArgs e)
         {
             listeners = new List<string>();
-            foreach (Hmi h in listBox1.SelectedItems)
+            foreach (Hmi h in lbHmis.SelectedItems)
             {
                 listeners.Add(h.IpAddress);
             }
             DialogResult = DialogResult.OK;
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
         }

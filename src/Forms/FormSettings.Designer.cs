@@ -34,7 +34,7 @@ namespace PEX2.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormSettings));
             this.formSettingsCancel = new System.Windows.Forms.Button();
             this.formSettingsSaveSettings = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnDefaults = new System.Windows.Forms.Button();
             this.tpPex = new System.Windows.Forms.TabPage();
             this.label10 = new System.Windows.Forms.Label();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
@@ -154,20 +154,20 @@ namespace PEX2.Forms
             this.formSettingsSaveSettings.UseVisualStyleBackColor = true;
             this.formSettingsSaveSettings.Click += new System.EventHandler(this.formSettingsSaveSettings_Click);
             // 
-            // button2
+            // btnDefaults
             // 
-            this.button2.AccessibleDescription = null;
-            this.button2.AccessibleName = null;
-            resources.ApplyResources(this.button2, "button2");
-            this.button2.BackgroundImage = null;
-            this.errorProvider1.SetError(this.button2, resources.GetString("button2.Error"));
-            this.button2.Font = null;
-            this.errorProvider1.SetIconAlignment(this.button2, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("button2.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.button2, ((int)(resources.GetObject("button2.IconPadding"))));
-            this.button2.Name = "button2";
-            this.ttVerbose.SetToolTip(this.button2, resources.GetString("button2.ToolTip"));
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnDefaults.AccessibleDescription = null;
+            this.btnDefaults.AccessibleName = null;
+            resources.ApplyResources(this.btnDefaults, "btnDefaults");
+            this.btnDefaults.BackgroundImage = null;
+            this.errorProvider1.SetError(this.btnDefaults, resources.GetString("btnDefaults.Error"));
+            this.btnDefaults.Font = null;
+            this.errorProvider1.SetIconAlignment(this.btnDefaults, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("btnDefaults.IconAlignment"))));
+            this.errorProvider1.SetIconPadding(this.btnDefaults, ((int)(resources.GetObject("btnDefaults.IconPadding"))));
+            this.btnDefaults.Name = "btnDefaults";
+            this.ttVerbose.SetToolTip(this.btnDefaults, resources.GetString("btnDefaults.ToolTip"));
+            this.btnDefaults.UseVisualStyleBackColor = true;
+            this.btnDefaults.Click += new System.EventHandler(this.btnDefaults_Click);
             // 
             // tpPex
             // 
@@ -1248,7 +1248,7 @@ namespace PEX2.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = null;
             this.Controls.Add(this.btnHelp);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.btnDefaults);
             this.Controls.Add(this.formSettingsTabControl);
             this.Controls.Add(this.formSettingsSaveSettings);
             this.Controls.Add(this.formSettingsCancel);
@@ -1293,7 +1293,7 @@ namespace PEX2.Forms
 
         private Button formSettingsCancel;
         private Button formSettingsSaveSettings;
-        private Button button2;
+        private Button btnDefaults;
         private TabPage tpPex;
         private Label label4;
         private NumericUpDown nuAliveInterval;

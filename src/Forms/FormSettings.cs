@@ -305,7 +305,7 @@ namespace PEX2.Forms
             this.Hide();
         }
 
-        private void button2_Click( object sender, EventArgs e )
+        private void btnDefaults_Click( object sender, EventArgs e )
         {
             Settings settings = new Settings();
             Settings.loadDefaultSettings(settings);

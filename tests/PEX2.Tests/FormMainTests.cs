@@ -466,7 +466,7 @@ namespace PEX2.Tests
 
             using (FormSettings form = new FormSettings(main))
             {
-                Priv.click(form, "button2_Click");
+                Priv.click(form, "btnDefaults_Click");
                 Priv.click(form, "formSettingsSaveSettings_Click");
             }
             Settings.loadSettings();

@@ -108,7 +108,7 @@ namespace PEX2.Tests
                 FormSelectHmi frm = Application.OpenForms.OfType<FormSelectHmi>().FirstOrDefault();
                 if (frm == null) return;
                 timer.Stop();
-                find<ListBox>(frm, "listBox1").SetSelected(0, true);
+                find<ListBox>(frm, "lbHmis").SetSelected(0, true);
                 find<Button>(frm, "btnOk").PerformClick();
             };
             timer.Start();
