@@ -268,8 +268,7 @@ namespace PEX2
                 if (path == null)
                 {
                     //load default - overrides saved one.
-                    Project ret = new Project(true, statusBar);
-                    project = ret;
+                    project = new Project(true, statusBar);
 
                 }
                 else

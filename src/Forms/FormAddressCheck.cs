@@ -117,7 +117,7 @@ namespace PEX2.Forms
                     conflictChannelCircuitPosition = 0;
 
 
-                channelCircuit = ((List<ChannelCircuit>)tagObject)[conflictChannelCircuitPosition];
+                channelCircuit = list[conflictChannelCircuitPosition];
             }
             else
             {
@@ -411,7 +411,7 @@ namespace PEX2.Forms
         {
 			if (gridListUnits.CurrentRow != null && gridListUnits.CurrentRow.Tag != null && typeof(ChannelCircuit).IsInstanceOfType(gridListUnits.CurrentRow.Tag))
             {
-                selectTab((UnitAbstract)((ChannelCircuit)gridListUnits.CurrentRow.Tag).Unit); 
+                selectTab(((ChannelCircuit)gridListUnits.CurrentRow.Tag).Unit); 
             }
         }
 

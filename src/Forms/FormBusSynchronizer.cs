@@ -161,17 +161,15 @@ namespace PEX2.Forms
                 }
                 foreach (UnitAbstract u in connectedUnits) // create lists of the units which are different and which are not syncronized
                 {
-                    UnitAbstract uA = u;
-                    if (!connectedUnitsSync.Contains(uA))
-                        connectedUnitsUnique.Add(uA);
+                    if (!connectedUnitsSync.Contains(u))
+                        connectedUnitsUnique.Add(u);
                 }
                 foreach (UnitAbstract u in projectUnits) // create lists of the units which are different and which are not syncronized
                 {
-                    UnitAbstract uA = u;
-                    if (!projectUnitsSync.Contains(uA))
+                    if (!projectUnitsSync.Contains(u))
                     {
-                        uA.Connected = false; // Unit is disbelived -> will be changed in final connectedUnitsSync list
-                        projectUnitsUnique.Add(uA);
+                        u.Connected = false; // Unit is disbelived -> will be changed in final connectedUnitsSync list
+                        projectUnitsUnique.Add(u);
                     }
                 }
             }
@@ -387,9 +385,9 @@ namespace PEX2.Forms
             for (int i = 0; i < connectedUnitsSync.Count; i++)
             {
                 gridUnits.Rows.Add();
-                gridUnits.Rows[i].Cells["gridColExportToBus"].Value = (settings.synchronizationDirectionDefault == synchronizationDirection.OverwriteUnitsOnBus) ? true : false;
-                gridUnits.Rows[i].Cells["gridColOverwriteFromBus"].Value = (settings.synchronizationDirectionDefault == synchronizationDirection.OverwriteFromBus) ? true : false;
-                gridUnits.Rows[i].Cells["gridColKeepProject"].Value = (settings.synchronizationDirectionDefault == synchronizationDirection.keepProjectData) ? true : false;
+                gridUnits.Rows[i].Cells["gridColExportToBus"].Value = (settings.synchronizationDirectionDefault == synchronizationDirection.OverwriteUnitsOnBus);
+                gridUnits.Rows[i].Cells["gridColOverwriteFromBus"].Value = (settings.synchronizationDirectionDefault == synchronizationDirection.OverwriteFromBus);
+                gridUnits.Rows[i].Cells["gridColKeepProject"].Value = (settings.synchronizationDirectionDefault == synchronizationDirection.keepProjectData);
                 gridUnits.Rows[i].Cells["gridColType"].Value = connectedUnitsSync[i].UnitType.ToString();
                 gridUnits.Rows[i].Cells["gridColLabel"].Value = projectUnitsSync[i].Label;
                 gridUnits.Rows[i].Cells["gridColId"].Value = connectedUnitsSync[i].Id;
@@ -405,20 +403,17 @@ namespace PEX2.Forms
         {
             string channels = Default.UnitProject;
             string busChannels = Default.UnitBus;
-            string tmp;
 
             string[] tmpStr = connectedUnitsSync[i].getChannels();
             for (int j = 0; j < tmpStr.Length; j++)
             {
-                tmp = tmpStr[j];
-                busChannels += tmp + ";";
+                busChannels += tmpStr[j] + ";";
             }
 
             tmpStr = projectUnitsSync[i].getChannels();
             for (int j = 0; j < tmpStr.Length; j++)
             {
-                tmp = tmpStr[j];
-                channels += tmp + ";";
+                channels += tmpStr[j] + ";";
             }
 
             return channels + Environment.NewLine + busChannels;

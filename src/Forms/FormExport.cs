@@ -67,8 +67,7 @@ namespace PEX2.Forms
                 sfd.DefaultExt = "xls";
             sfd.AddExtension = true;
             sfd.OverwritePrompt = true;
-            DialogResult chosenFile = sfd.ShowDialog();
-            if (chosenFile == DialogResult.OK)
+            if (sfd.ShowDialog() == DialogResult.OK)
             {
                 exportPath = sfd.FileName;	//save exportPath
                 tbPath.Text = exportPath;
@@ -138,7 +137,7 @@ namespace PEX2.Forms
                         streamWriter.Write(ch.Function() + ";");
                         if (ch is DimmerChannel)
                         {
-                            DimmerChannel dimmerChannel = (DimmerChannel)(IChannel)ch;
+                            DimmerChannel dimmerChannel = (DimmerChannel)ch;
                             streamWriter.Write(";");
                             streamWriter.Write(dimmerChannel.shortFade + ";");
                             streamWriter.Write(dimmerChannel.longFade + ";");
@@ -148,7 +147,7 @@ namespace PEX2.Forms
                         }
                         else if (ch is UnitPER610Channel)
                         {
-                            UnitPER610Channel relayChannel = (UnitPER610Channel)(IChannel)ch;
+                            UnitPER610Channel relayChannel = (UnitPER610Channel)ch;
                             streamWriter.Write(relayChannel.channelPair + ";");
                             streamWriter.Write(relayChannel.timeToString + ";");
                             streamWriter.Write(";");
